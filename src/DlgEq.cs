@@ -383,11 +383,11 @@ namespace ELRITRA
                 int nAtt = sl.Value;
                 int n0 = nAtt - nAtt0;
 
-                if ((n0 > 0) && (sl.Value == 25))
-                {
-                    sl.Value = 24;
-                    return;
-                }
+                // The group stops at the top: the step is cut so that no member goes above +6.
+                for (int i = 0; i < 27; ++i)
+                    if (SlGroup[nGroup].bSlNum[i] && (nAttFr[i] + n0 > 6))
+                        n0 = 6 - nAttFr[i];
+                sl.Value = nAtt0 + n0;
 
                 for (int i = 0; i < 27; ++i)
                 {
@@ -404,7 +404,7 @@ namespace ELRITRA
                         }
 
                         // For group members the text and slider are held to -18..+6, so a shift
-                        // never shows OFF (-19). A member at +5 shifted by 3 shows +6.
+                        // never shows OFF (-19). A member at -16 shifted by -4 shows -18.
                         if (nAttFr[i] > 6)
                         {
                             SetEditText(TbArr[i], 6);
@@ -573,8 +573,12 @@ namespace ELRITRA
 
 				--nUser;
 			}
+			else
+				return;
 
-			return;
+			// Typed or stepped, the level goes the way of a drag, so nAttFr and the group follow.
+			sl.Value = nUser;
+			trbFreq_Scroll(sl, EventArgs.Empty);
 		}
 
 		private void trbFreq_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -851,6 +855,7 @@ namespace ELRITRA
 					SlArr[nId].Value = nUser;
 				}
 			}
+			trbFreq_Scroll(sl, EventArgs.Empty);
 
 			tb.BackColor = SystemColors.ButtonFace;
 			// Restored only after a valid value. On the error paths above, focus goes back to the

@@ -255,6 +255,46 @@ namespace ELRITRA
             PFD_TYPE_COLORINDEX = 1
         };
 
+        /// <summary>
+        /// Constant groups for the imports that take uint (glMatrixMode, glEnable, glBegin,
+        /// glReadPixels), kept as uint constants so they pass without a cast.
+        /// </summary>
+        public static class ProjectionMode //used by glMatrixMode
+        {
+            public const uint GL_MODELVIEW = 0x1700,
+                              GL_PROJECTION = 0x1701,
+                              GL_TEXTURE = 0x1702;
+        };
+
+        public static class Enable //used by glEnable
+        {
+            public const uint GL_DEPTH_TEST = 0x0B71;
+        };
+
+        public static class BeginMode //used by glBegin
+        {
+            public const uint GL_POINTS = 0x0000,
+                              GL_LINES = 0x0001,
+                              GL_LINE_LOOP = 0x0002,
+                              GL_LINE_STRIP = 0x0003,
+                              GL_TRIANGLES = 0x0004,
+                              GL_TRIANGLE_STRIP = 0x0005,
+                              GL_TRIANGLE_FAN = 0x0006,
+                              GL_QUADS = 0x0007,
+                              GL_QUAD_STRIP = 0x0008,
+                              GL_POLYGON = 0x0009;
+        };
+
+        public static class PixelFormat //used by glReadPixels
+        {
+            public const uint GL_BGR_EXT = 0x80E0;
+        };
+
+        public static class PixelType //used by glReadPixels
+        {
+            public const uint GL_UNSIGNED_BYTE = 0x1401;
+        };
+
 
         #region Import
 

@@ -900,35 +900,35 @@ namespace ELRITRA
                 switch (this.sbSA1.Value)
                 {
                     case 0:
-                        this.strLastBoxU = this.data.GSPosition1P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition1P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 1:
-                        this.strLastBoxU = this.data.GSPosition2P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition2P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 2:
-                        this.strLastBoxU = this.data.GSPosition3P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition3P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 3:
-                        this.strLastBoxU = this.data.GSPosition4P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition4P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 4:
-                        this.strLastBoxU = this.data.GSPosition5P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition5P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 5:
-                        this.strLastBoxU = this.data.GSPosition6P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition6P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 6:
-                        this.strLastBoxU = this.data.GSPosition7P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition7P[this.Box_model[this.nBoxNum - 1]];
                         break;
 
                     case 7:
-                        this.strLastBoxU = this.data.GSPosition8P[this.Box_model[0]];
+                        this.strLastBoxU = this.data.GSPosition8P[this.Box_model[this.nBoxNum - 1]];
                         break;
                 }
             }

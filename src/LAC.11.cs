@@ -196,6 +196,10 @@ namespace ELRITRA
                             botSA += SA_Arr[i];
                         }
                     }
+                    // A 13° splay between two model index 8 boxes is counted as 13.5°.
+                    else if(SA_Arr[i] == 13 && cbBoxArr[i].SelectedIndex == 8 && cbBoxArr[i - 1].SelectedIndex == 8) {
+                        botSA += 13.5f;
+                    }
                     else {
 
                         botSA += SA_Arr[i];

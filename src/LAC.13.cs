@@ -351,11 +351,11 @@ namespace ELRITRA
 								cbFrame.Items.Clear();
 								cbFrame.Items.Add("No Frame");
 								cbFrame.Items.Add("Array Frame (AF)");
-								cbFrame.Items.Add("Array Frame (SF)");
+								cbFrame.Items.Add("Small Frame (SF)");
 								cbFrame.Items.Add("Both (AF + SF)");
-								// This list repeats an entry, but its order still sets the Rigging
-								// number, so adding or removing entries shifts it.
-								cbFrame.Items.Add("Both (AF + SF)");
+								// The order of this list sets the Rigging number, so adding or
+								// removing entries shifts it.
+								cbFrame.Items.Add("Both (SF + SF)");
 								cbFrame.Items.Add("Both (AF + AF)");
 								cbFrame.Items.Add("Both (SF + AF)");
 								if (temp > 6)

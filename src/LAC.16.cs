@@ -538,7 +538,7 @@ namespace ELRITRA
                 // library gets that field unconverted.
                 if (nUnits == 2)
                 {
-                    var array = new Box[24];
+                    var array = (Box[])Boxes.Clone();
                     for (int i = 0; i < 24; i++)
                     {
                         array[i].X_top_of_box = Boxes[i].X_top_of_box * m2Ft;

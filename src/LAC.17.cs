@@ -488,7 +488,8 @@ namespace ELRITRA
 					for (j = nGrSt; j < nGrEnd; j++)
 					{
 						fD = -BoxAngles[j] * DegRad;
-						fPnt01 = new PointF(HorDist + BoxPoints[j].X, VerDist + BoxPoints[j].Y);
+						if (nUnits == 1) fPnt01 = new PointF(HorDist + BoxPoints[j].X, VerDist + BoxPoints[j].Y);
+						else fPnt01 = new PointF(HorDist + BoxPoints[j].X * m2Ft, VerDist + BoxPoints[j].Y * m2Ft);
 						// Each ray is 100 units long, so a plane farther than that from a box
 						// point is not hit.
 						fPnt02 = new PointF(fPnt01.X + (float)(fL * Math.Cos(fD)), fPnt01.Y + (float)(fL * Math.Sin(fD)));
@@ -558,8 +559,8 @@ namespace ELRITRA
 			if (nPl == 0) return 0;
 			float angmin = 0f;
 			float angmax = 0f;
-			x1 = Xb2[midA] + dXY;
-			y1 = Yb2[midA] + dZ;
+			x1 = (nUnits == 1 ? Xb2[midA] : Xb2[midA] * m2Ft) + dXY;
+			y1 = (nUnits == 1 ? Yb2[midA] : Yb2[midA] * m2Ft) + dZ;
 			if (nPl == 1)
 			{
 				for (i = 0; i < 4; i++)

@@ -476,7 +476,7 @@ namespace ELRITRA
                     }
                     else if (k == 3)
                     {
-                        if (bCr[3])
+                        if (bCr[k - 1])
                         {
                             pntsSPL = new PointF[n + 1];
                             bLast = true;
@@ -550,7 +550,7 @@ namespace ELRITRA
         /// Draws the SPL curve of part iPl for frequency slot nFr and clips it to panelRoom in the
         /// same way as DrawISObar. Here z and x1 hold the previous point's screen x and y. When bS
         /// is set, the curve starts at the crossover point PntsCr[iPl, nFr]. When bL is set, it
-        /// ends at PntsCr[iPl - 1, 0].
+        /// ends at PntsCr[iPl - 1, nFr].
         /// </summary>
         private void DrawSPLline(Graphics gr, Pen pen, bool bS, int iPl, int nP, bool bL, int Ind, int nFr, PointF[][] PntsPl)
         {
@@ -913,13 +913,13 @@ namespace ELRITRA
                 // inside the panel. It is not clipped against an edge.
                 if (nUnits == 1)
                 {
-                    xx = (PntsCr[iPl - 1, 0].X - XGrmin) * Xint;
-                    yy = panelRoom.Height - (PntsCr[iPl - 1, 0].Y - YGrmin) * Yint;
+                    xx = (PntsCr[iPl - 1, nFr].X - XGrmin) * Xint;
+                    yy = panelRoom.Height - (PntsCr[iPl - 1, nFr].Y - YGrmin) * Yint;
                 }
                 else
                 {
-                    xx = (PntsCr[iPl - 1, 0].X / m2Ft - XGrmin) * Xint;
-                    yy = panelRoom.Height - (PntsCr[iPl - 1, 0].Y / m2Ft - YGrmin) * Yint;
+                    xx = (PntsCr[iPl - 1, nFr].X / m2Ft - XGrmin) * Xint;
+                    yy = panelRoom.Height - (PntsCr[iPl - 1, nFr].Y / m2Ft - YGrmin) * Yint;
                 }
                 if (xx >= 0 && xx <= panelRoom.Width)
                     if (yy >= 0 && yy <= panelRoom.Height)

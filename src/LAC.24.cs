@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ServiceModel;
-using ELRITRA.BL;
 using ELRITRA.Properties;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
@@ -262,26 +261,29 @@ namespace ELRITRA
 					if(i == nSelFR)
 					{
 						DrawCircleFR(X5, Y5, 2);
+						// The readout uses the unshifted coordinates, as the room view does.
+						float fX = mXw[i] + PlaneCoords[nNumPlane[i], 0];
+						float fY = mYw[i] + PlaneCoords[nNumPlane[i], 2];
 						if(nUnits == 1)
 						{
 							if(rbCoords.Checked)
-								lblPos.Text = "X: " + X5.ToString(Form01) + ", Y: " + Y5.ToString(Form01);
+								lblPos.Text = "X: " + fX.ToString(Form01) + ", Y: " + fY.ToString(Form01);
 							else
 							{
-								float Distance2 = Distance(SLockX, SLockY, X5, Y5);
+								float Distance2 = Distance(SLockX, SLockY, fX, fY);
 								// Bearing in degrees from the lock point, measured from +X toward
 								// +Y and lying in the range -180..180.
-								float Angle = (float)(Math.Atan2(Y5 - SLockY, X5 - SLockX)/DegRad);
+								float Angle = (float)(Math.Atan2(fY - SLockY, fX - SLockX)/DegRad);
 								lblPos.Text = "R: " + Distance2.ToString(Form01) + ", θ: " + Angle.ToString(Form01) + "°";
 							}
 						} 
 						else if(rbCoords.Checked)
 						{
-							lblPos.Text = "X: " + (X5/m2Ft).ToString(Form01) + ", Y: " + (Y5/m2Ft).ToString(Form01);
+							lblPos.Text = "X: " + (fX/m2Ft).ToString(Form01) + ", Y: " + (fY/m2Ft).ToString(Form01);
 						}else {
 							//!rbCoords.Checked
-							float Distance2 = Distance(SLockX, SLockY, X5, Y5)/m2Ft;
-							float Angle = (float)(Math.Atan2(Y5 - SLockY, X5 - SLockX)/DegRad);
+							float Distance2 = Distance(SLockX, SLockY, fX, fY)/m2Ft;
+							float Angle = (float)(Math.Atan2(fY - SLockY, fX - SLockX)/DegRad);
 							lblPos.Text = "R: " + Distance2.ToString(Form01) + ", θ: " + Angle.ToString(Form01) + "°";
 						}	
 					} 

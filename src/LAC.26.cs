@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using OpenGL;
 using System.Runtime.Remoting;
 using System.Runtime;
 using System.Runtime.Serialization.Formatters.Binary;
-using LACC;
-using device;
 
 namespace ELRITRA
 {

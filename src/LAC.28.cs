@@ -400,6 +400,9 @@ namespace ELRITRA
 
         private void DlgPrn_Preview(object sender, EventArgs e)
         {
+            bPrFileName = DlgPrn.bPrFileName;
+            bPrDate = DlgPrn.bPrDate;
+            tbProjectA.Text = DlgPrn.strProject;
             PrintPrev();
         }
 

@@ -510,9 +510,6 @@ namespace ELRITRA
 
         private void PrintPrev()
         {
-            bPrFileName = DlgPrn.bPrFileName;
-            bPrDate = DlgPrn.bPrDate;
-            tbProjectA.Text = DlgPrn.strProject;
             PrintOutReload();
             try
             {
@@ -543,8 +540,8 @@ namespace ELRITRA
                     bIsArrayConfigValid = false;
                 else
                     bIsArrayConfigValid = true;
-                if (r != null)
-                    r(this, new EventArgs());
+                if (DataReset != null)
+                    DataReset(this, new EventArgs());
 
             }
             else
@@ -723,7 +720,7 @@ namespace ELRITRA
         {
             ConfigPathDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII";
             Directory.CreateDirectory(ConfigPathDir);
-            ConfigPathName = ConfigPathDir + "\\WELDAREN.dbt";
+            ConfigPathName = ConfigPathDir + DbtFileName;
             dtActivate = new DateTime();
             if (File.Exists(ConfigPathName))
             {

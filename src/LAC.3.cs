@@ -64,12 +64,12 @@ namespace ELRITRA
 			this.Boxes[0].Y_top_of_box = 0.0F;
 			this.Boxes[0].X_bottom_of_box = - this.HeightBox[0]*this.Apa1Sin;
 			this.Boxes[0].Y_bottom_of_box = - this.HeightBox[0]*this.Apa1Cos;
-			// Aperture ends are measured from the box ends by one full box height along the
-			// pointing direction, the same rule used for every later cabinet.
-			this.Boxes[0].X_top_of_aperture = this.Boxes[0].X_top_of_box - this.HeightBox[0]*this.Apa1Sin;
-			this.Boxes[0].Y_top_of_aperture = this.Boxes[0].Y_top_of_box - this.HeightBox[0]*this.Apa1Cos;
-			this.Boxes[0].X_bottom_of_aperture = this.Boxes[0].X_bottom_of_box + this.HeightBox[0]*this.Apa1Sin;
-			this.Boxes[0].Y_bottom_of_aperture = this.Boxes[0].Y_bottom_of_box + this.HeightBox[0]*this.Apa1Cos;
+			// Aperture ends lie inside the box ends by HalfDifference along the pointing
+			// direction, the same rule used for every later cabinet.
+			this.Boxes[0].X_top_of_aperture = this.Boxes[0].X_top_of_box - this.HalfDifference[0]*this.Apa1Sin;
+			this.Boxes[0].Y_top_of_aperture = this.Boxes[0].Y_top_of_box - this.HalfDifference[0]*this.Apa1Cos;
+			this.Boxes[0].X_bottom_of_aperture = this.Boxes[0].X_bottom_of_box + this.HalfDifference[0]*this.Apa1Sin;
+			this.Boxes[0].Y_bottom_of_aperture = this.Boxes[0].Y_bottom_of_box + this.HalfDifference[0]*this.Apa1Cos;
 			// Abs makes the centre sit half the box span below the top whichever way the cabinet
 			// tilts.
 			this.Boxes[0].X_center_point = this.Boxes[0].X_top_of_box - Math.Abs(this.Boxes[0].X_bottom_of_box - this.Boxes[0].X_top_of_box)/2.0F;
@@ -227,8 +227,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i].Y_top_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 						}
@@ -242,8 +242,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 							// Equal sizes and the 3/5 pair need no adapter; any other drop in size
@@ -329,8 +329,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i].Y_top_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 
@@ -343,8 +343,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 							// Slot 23 is always left without an adapter.

@@ -243,13 +243,13 @@ namespace ELRITRA
 
 			if (bBoxError||bErr86||(ErrMessage.Length>0))
 			{
-				if (bIsArrayConfigValid)
-					r(this,new EventArgs());
+				if (bIsArrayConfigValid && DataReset != null)
+					DataReset(this,new EventArgs());
 				bIsArrayConfigValid=false; 
 				return;
 			}
-			if (!bIsArrayConfigValid)
-				r(this, new EventArgs());
+			if (!bIsArrayConfigValid && DataReset != null)
+				DataReset(this, new EventArgs());
 			bIsArrayConfigValid=true;
 		} // void SetData()
 

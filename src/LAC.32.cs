@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using ELRITRA.Classes;
-using ELRITRA.GraphInformation;
-using ELRITRA.Net.ServiceModel;
 using ELRITRA.Properties;
 
 namespace ELRITRA

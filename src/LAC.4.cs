@@ -601,7 +601,7 @@ namespace ELRITRA
 
 			// Calculate hole coordinates for each frame; initialize the x of Top frame rig points.
      		// Note that the two points THx[11] in each case is the bottom frame rig points
-			data.FrameChartTopHolesInit(ClusterType, Rigging, rbRevTopFrYes.Checked);
+			data.FrameChartTopHolesInit(ClusterType, Rigging, rbRevTopFrNo.Checked);
 			// THX[0] is hole 1, set in from THXstart by Hole1Inset. With Rigging 1 it is not reset
 			// here and keeps its earlier value.
 			if (Rigging > 1) //non-loop and suspended systems

@@ -1481,17 +1481,17 @@ namespace ELRITRA
 
             // A second point 10 units along theta from the CG defines the line. Y is subtracted
             // while X is added, so the sign of theta runs opposite on the Y axis.
-            float SlopeLine86X = (float)(CGXaxis86 + 10.0 * Math.Cos(theta));
-		    float SlopeLine86Y = (float)(CGYaxis86 - 10.0 * Math.Sin(theta));
+            float SlopeLine86X = (float)(CGXaxis1 + 10.0 * Math.Cos(theta));
+		    float SlopeLine86Y = (float)(CGYaxis1 - 10.0 * Math.Sin(theta));
             double r;
 			int ka = VT4886_Start_Index-1;
 			// r is the position along the CG line, counted in units of that 10-unit step, where it
 			// meets the edge from (Xb2, Yb2) to (Xb4, Yb4) of the box just above the first model 8
 			// box. If the lines do not meet, the check ends with no message.
-			if( LineSLineS(new PointF(CGXaxis86,CGYaxis86),new PointF(SlopeLine86X,SlopeLine86Y),new PointF(Xb2[ka],Yb2[ka]),new PointF(Xb4[ka],Yb4[ka]),out r) )
+			if( LineSLineS(new PointF(CGXaxis1,CGYaxis1),new PointF(SlopeLine86X,SlopeLine86Y),new PointF(Xb2[ka],Yb2[ka]),new PointF(Xb4[ka],Yb4[ka]),out r) )
 			{
-				pCrX = (float)(CGXaxis86 + r * (SlopeLine86X - CGXaxis86)); 
-				pCrY = (float)(CGYaxis86 + r * (SlopeLine86Y - CGYaxis86));
+				pCrX = (float)(CGXaxis1 + r * (SlopeLine86X - CGXaxis1)); 
+				pCrY = (float)(CGYaxis1 + r * (SlopeLine86Y - CGYaxis1));
 			}
 			else
 				return;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using LACService;
 using System.ServiceModel;
 
 namespace ELRITRA
@@ -261,9 +260,9 @@ namespace ELRITRA
             else
             {//for other boxes with box model index
                 d1 = data.BoxHingeSpacing86;
-                if (rbDF5_1.Checked) frameload = data.BoxHingeLoad83[0];
-                else if (rbDF7_1.Checked) frameload = data.BoxHingeLoad83[1];
-                else if (rbDF10_1.Checked) frameload = data.BoxHingeLoad83[2];
+                if (rbDF5_1.Checked) frameload = data.BoxHingeLoad86[0];
+                else if (rbDF7_1.Checked) frameload = data.BoxHingeLoad86[1];
+                else if (rbDF10_1.Checked) frameload = data.BoxHingeLoad86[2];
             }
 
             // Tipping term: the share gg of the weight times the sine of the top box angle, times

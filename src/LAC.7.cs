@@ -9,7 +9,7 @@ namespace ELRITRA
     /// <summary>
     /// Line Array Calculator
     /// </summary>
-    public class LAC : Form //Line Array Calculator
+    public partial class LAC : Form //Line Array Calculator
     {
         /// <summary>
         /// Renders the cluster in plot coordinates: frames and their CG markers, the array CG,
@@ -663,7 +663,7 @@ namespace ELRITRA
                     {
                         if (nBoxNum > 6)
                         {
-                            string str = "Sorry, 6 boxes is the maximum for SF ground stack.\nIf you continue, number of boxes will be reduced to 6.\n\nDo wish to continue?";
+                            string str = "Sorry, 6 boxes is the maximum for AF ground stack.\nIf you continue, number of boxes will be reduced to 6.\n\nDo wish to continue?";
 
                             DialogResult res = MessageBox.Show(str, "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                             if (res != DialogResult.Yes)

@@ -1122,9 +1122,7 @@ namespace ELRITRA
                     return;
 
                 SA1 = SA1new;
-                // The scroll bar stores (angle + 90) × 2, but the cast truncates before doubling.
-                // So 10.5 gives 200, not 201.
-                sbSA1.Value = (int)(SA1new + 90.0f) * 2;
+                sbSA1.Value = (int)(SA1new * 2) + 180;
             }
             else
             {
@@ -1221,7 +1219,7 @@ namespace ELRITRA
                 tbSA1A.Text = SA1new.ToString(Form01);
                 tbSA1.Text = tbSA1A.Text;
                 SA1 = SA1new;
-                sbSA1.Value = (int)(SA1new + 90.0f) * 2;
+                sbSA1.Value = (int)(SA1new * 2) + 180;
             }
             else
             {

@@ -3,14 +3,11 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using TAO.OpenGL;
-using TAO.Platform.Windows;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Web;
 using System.Data.SqlClient;
 using ELRITRA;
-using WinShell;
 using System.Linq;
 using System.ServiceModel.Syndication;
 
@@ -330,29 +327,33 @@ namespace ELRITRA
 			md5Hasher = MD5.Create();
 
 			// replace the print button of the preview dialog with our own
-			TS = (ToolStrip)prevDlg.Controls[1];
-			// Copies every toolbar item except the first, the stock print button, so they can be
-			// re-added after the strip is cleared; index i here maps to TS.Items[i + 1].
-			ToolStripItem[] tsItems = new ToolStripItem[TS.Items.Count - 1];
-			for(int i = 0; i < tsItems.Length; i++)
-				tsItems[i] = TS.Items[i + 1];
-			// The stock print button is kept hidden rather than removed, and its tooltip is reused
-			// so the replacement looks the same to the user.
-			ToolStripButton btnOrigPrint = (ToolStripButton)TS.Items[0];
-			btnOrigPrint.Visible = false;
-			myPrintButton = new ToolStripButton();
-			myPrintButton.ToolTipText = btnOrigPrint.ToolTipText;
-			myPrintButton.ImageIndex = 0;
-			// Only the new print button and the items at tsItems indexes 0, 1 and 8 come back;
-			// every other original toolbar item is dropped from the preview dialog.
-			TS.Items.Clear();
-			TS.Items.Add(myPrintButton);
-			TS.Items.Add(tsItems[0]);
-			TS.Items.Add(tsItems[1]);
-			TS.Items.Add(tsItems[8]);
-			// Printing from the preview goes through printButton_Click, which reloads the printout
-			// from the print dialog settings before sending the document to the printer.
-			myPrintButton.Click += new EventHandler(printButton_Click);
+			// Mono's preview dialog has no ToolStrip there and keeps its own print button.
+			if (prevDlg.Controls[1] is ToolStrip)
+			{
+				TS = (ToolStrip)prevDlg.Controls[1];
+				// Copies every toolbar item except the first, the stock print button, so they can be
+				// re-added after the strip is cleared; index i here maps to TS.Items[i + 1].
+				ToolStripItem[] tsItems = new ToolStripItem[TS.Items.Count - 1];
+				for(int i = 0; i < tsItems.Length; i++)
+					tsItems[i] = TS.Items[i + 1];
+				// The stock print button is kept hidden rather than removed, and its tooltip is reused
+				// so the replacement looks the same to the user.
+				ToolStripButton btnOrigPrint = (ToolStripButton)TS.Items[0];
+				btnOrigPrint.Visible = false;
+				myPrintButton = new ToolStripButton();
+				myPrintButton.ToolTipText = btnOrigPrint.ToolTipText;
+				myPrintButton.ImageIndex = 0;
+				// Only the new print button and the items at tsItems indexes 0, 1 and 8 come back;
+				// every other original toolbar item is dropped from the preview dialog.
+				TS.Items.Clear();
+				TS.Items.Add(myPrintButton);
+				TS.Items.Add(tsItems[0]);
+				TS.Items.Add(tsItems[1]);
+				TS.Items.Add(tsItems[8]);
+				// Printing from the preview goes through printButton_Click, which reloads the printout
+				// from the print dialog settings before sending the document to the printer.
+				myPrintButton.Click += new EventHandler(printButton_Click);
+			}
 
 			// Every per-box array is sized for 24 boxes; frame combos and labels hold 23 because
 			// frames sit between adjacent boxes.
@@ -553,9 +554,6 @@ namespace ELRITRA
 
 		private void printButton_Click(object sender, EventArgs e)
 		{
-			tbProjectA.Text = DlgPrn.strProject;
-			bPrFileName = DlgPrn.bPrFileName;
-			bPrDate = DlgPrn.bPrDate;
 			PrintOutReload();
 
 			prnDlg.Document = prnDoc;

@@ -872,8 +872,7 @@ namespace ELRITRA
                                     if (dist < PlD)
                                     {
                                         bF = true;
-                                        // nNrem holds the plane index, not the probe index.
-                                        nNrem = i;
+                                        nNrem = j;
                                         break;
                                     }
                                 }

@@ -147,7 +147,7 @@ namespace ELRITRA
         SqlConnection SQLConn = null;
         try
         {
-          SQLConn = new SqlConnection("Data Source=203.0.113.10,8080; User ID=sa; Password=<password>; Initial Catalog=software_activation");
+          SQLConn = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["SqlConnection"]);
           return SQLConn;
         }
         catch (SqlException ex)
@@ -523,7 +523,7 @@ namespace ELRITRA
       public bool DownloadSetup()
       {
         FtpWebRequest ftpRequest = null;
-        string ftpServerIP = "updates.vendor.example";
+        string ftpServerIP = System.Configuration.ConfigurationManager.AppSettings["FtpServer"];
         string ftpUserName = "software";
         string ftpPassword = "<ftp-password>";
         filePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII\\Updates";

@@ -1,0 +1,176 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ELRITRA.Tests
+{
+	/// <summary>
+	/// The trial/activation dialog, the new-version dialog and the About box, driven by their
+	/// buttons. SqlInfo has no server here, so it reports the server as unreachable.
+	/// </summary>
+	public class DialogTests1
+	{
+		static T Ctl<T>(Form f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true)[0];
+		}
+
+		// Runs act; any other window that opens meanwhile (a message box) is closed, which
+		// answers it with Cancel. Returns how many were closed.
+		static int Answering(Form dlg, Action act)
+		{
+			int n = 0;
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f != dlg && f.Visible)
+					{
+						f.Close();
+						++n;
+						break;
+					}
+			};
+			t.Start();
+			try { act(); }
+			finally { t.Stop(); t.Dispose(); }
+			return n;
+		}
+
+		static Registr Trial(int daysLeft)
+		{
+			Registr r = new Registr();
+			r.activate = DateTime.Now.AddDays(daysLeft);
+			r.ActVersion = "1.0.0.0";
+			r.SetSql(new SqlInfo { bServ = false });
+			r.Show();
+			return r;
+		}
+
+		[Fact]
+		public void RemindIsAllowedWhileTheTrialLasts()
+		{
+			using (Registr r = Trial(5))
+			{
+				Ctl<Button>(r, "btnRemind").PerformClick();
+				Assert.Equal(DialogResult.OK, r.DialogResult);
+				Assert.True(r.bRemind);
+				Assert.False(r.bActivation);
+			}
+		}
+
+		[Fact]
+		public void ExpiredTrialLeavesOnlyActivationOrQuit()
+		{
+			using (Registr r = Trial(-1))
+			{
+				Ctl<Button>(r, "btnRemind").PerformClick();
+				Assert.Equal(DialogResult.None, r.DialogResult);
+				Assert.False(r.bRemind);
+
+				Ctl<Button>(r, "btnCancel").PerformClick();
+				Assert.Equal(DialogResult.Cancel, r.DialogResult);
+				Assert.False(r.bActivation);
+			}
+		}
+
+		[Fact]
+		public void KeyWithoutTheServersYesKeepsTheTrial()
+		{
+			using (Registr r = Trial(5))
+			{
+				SqlInfo sql = (SqlInfo)typeof(Registr).GetField("sql", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(r);
+				Ctl<TextBox>(r, "tbKey").Text = " 1234.5678.9012.3456 ";
+				int boxes = Answering(r, () => Ctl<Button>(r, "btnActivate").PerformClick());
+
+				Assert.Equal(1, boxes);
+				Assert.Equal("1234.5678.9012.3456", sql.strActivationKey);
+				Assert.Equal(DialogResult.None, r.DialogResult);
+				Assert.False(r.bActivation);
+
+				Ctl<Button>(r, "btnRemind").PerformClick();
+				Assert.True(r.bRemind);
+				Assert.False(r.bActivation);
+			}
+		}
+
+		static DlgDownload Notice(bool downloaded)
+		{
+			DlgDownload d = new DlgDownload();
+			d.bDownLoad = downloaded;
+			d.sql = new SqlInfo { bServ = false, strNameDL = "Setup.exe" };
+			d.strMessage = "A new version is available.";
+			d.Vers = new Version(9, 0, 0, 0);
+			d.Show();
+			return d;
+		}
+
+		[Fact]
+		public void DownloadedSetupIsInstalledWithOK()
+		{
+			using (DlgDownload d = Notice(true))
+			{
+				Ctl<Button>(d, "btnOK").PerformClick();
+				Assert.Equal(DialogResult.OK, d.DialogResult);
+				Assert.True(d.bExit);
+			}
+		}
+
+		[Fact]
+		public void DoNotShowAgainIsHandedBackOnCancel()
+		{
+			using (DlgDownload d = Notice(true))
+			{
+				Ctl<CheckBox>(d, "chkDoNotShow").Checked = true;
+				Ctl<Button>(d, "btnCancel").PerformClick();
+				Assert.Equal(DialogResult.Cancel, d.DialogResult);
+				Assert.True(d.bDoNotShow);
+				Assert.False(d.bExit);
+			}
+		}
+
+		[Fact]
+		public void RemindLaterIsACancelWithRemind()
+		{
+			using (DlgDownload d = Notice(false))
+			{
+				Ctl<Button>(d, "btnRemind").PerformClick();
+				Assert.Equal(DialogResult.Cancel, d.DialogResult);
+				Assert.True(d.bRemind);
+			}
+		}
+
+		[Fact]
+		public void FailedDownloadOffersNoInstall()
+		{
+			using (DlgDownload d = Notice(false))
+			{
+				bool done = false;
+				d.DL_OK += delegate { done = true; };
+				int boxes = Answering(d, () => Ctl<Button>(d, "btnOK").PerformClick());
+
+				Assert.Equal(1, boxes);
+				Assert.False(done);
+				Assert.Equal(DialogResult.None, d.DialogResult);
+				Assert.Equal("Download", Ctl<Button>(d, "btnOK").Text);
+				Assert.False(d.bExit);
+			}
+		}
+
+		[Fact]
+		public void AboutShowsTrialDaysOrTheKey()
+		{
+			using (AboutBox a = new AboutBox { bActivate = false, Days = 7, ActKey = "0000-0000-0000-0000" })
+			{
+				a.Show();
+				Assert.Equal("Trial version: 7 days left", Ctl<Label>(a, "lblState").Text);
+			}
+			using (AboutBox a = new AboutBox { bActivate = true, Days = 0, ActKey = "1234.5678.9012.3456" })
+			{
+				a.Show();
+				Assert.Contains("1234.5678.9012.3456", Ctl<Label>(a, "lblState").Text);
+			}
+		}
+	}
+}
