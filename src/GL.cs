@@ -598,6 +598,19 @@ namespace ELRITRA
         }
         #endregion
 
+        /// <summary>
+        /// The constructor makes the handle before the control has a parent. Windows moves such a
+        /// handle under the parent once the parent's handle exists; Mono leaves it on its hidden
+        /// parking window, so on Mono the window is moved under the parent when it is shown.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            if (Visible && Parent != null && Parent.IsHandleCreated && xplat != null)
+                xplat.GetMethod("SetParent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { Handle, Parent.Handle });
+            base.OnVisibleChanged(e);
+        }
+
         protected bool OpenGLInit()
         {
             LoadLibrary(OGL_DLL);

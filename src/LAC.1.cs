@@ -326,7 +326,7 @@ namespace ELRITRA
 		bool bPrFileName;
 		bool bPrDate;
 		bool LACdataReady;
-		byte[] byteLACdata;
+		public byte[] byteLACdata;
 
 		string ConfigPathDir;
 		string ConfigPathName;

@@ -148,6 +148,7 @@ namespace ELRITRA
 				if (NameLength > 0) // there is a project name in a project file 
 				{
 					tbProjectA.Text = reader.ReadString();
+					tbProjectM.Text = tbProjectA.Text;
 
 					// The stored length is compared with the string that was read, to catch a
 					// misaligned or damaged file early.

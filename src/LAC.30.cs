@@ -262,8 +262,6 @@ namespace ELRITRA
 
 		private void tbBoxAttEd_TextChanged(object sender , EventArgs e)
 		{
-			if ((object)(tabCntrMain.SelectedTab)==(object)(tabArrayConf))
-				return;
 			if (bSetData==false)
 				return;
 			tbBoxAttEd_Leave(sender,new EventArgs());

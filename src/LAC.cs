@@ -64,7 +64,9 @@ namespace ELRITRA
 			get { return tbSA_ArrA[nBN].Text; }
 			set 
 			{ 
+				bSetData = true;
 				tbSA_ArrA[nBN].Text = value;
+				bSetData = false;
 				SetData();
 			}
 		}
@@ -73,7 +75,9 @@ namespace ELRITRA
 			get { return tbBoxAttEdArr[nBN].Text; }
 			set 
 			{
+				bSetData = true;
 				tbBoxAttEdArr[nBN].Text = value;
+				bSetData = false;
 				SetData();
 			}
 		}

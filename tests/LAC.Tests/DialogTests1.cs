@@ -6,7 +6,7 @@ namespace ELRITRA.Tests
 {
 	/// <summary>
 	/// The trial/activation dialog, the new-version dialog and the About box, driven by their
-	/// buttons. SqlInfo has no server here, so it reports the server as unreachable.
+	/// buttons. No server answers yes here: SqlInfo reports it unreachable or the key unknown.
 	/// </summary>
 	public class DialogTests1
 	{
@@ -99,7 +99,8 @@ namespace ELRITRA.Tests
 		{
 			DlgDownload d = new DlgDownload();
 			d.bDownLoad = downloaded;
-			d.sql = new SqlInfo { bServ = false, strNameDL = "Setup.exe" };
+			// No setup file is named, so a download fails before any file is made.
+			d.sql = new SqlInfo { bServ = false };
 			d.strMessage = "A new version is available.";
 			d.Vers = new Version(9, 0, 0, 0);
 			d.Show();

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ELRITRA.Tests
@@ -31,7 +32,7 @@ namespace ELRITRA.Tests
 
 			int soapPort = new DRADETIAService.JBLRServiceSoapClient().Endpoint.Address.Uri.Port;
 			int ftpPort = int.Parse(ConfigurationManager.AppSettings["FtpServer"].Split(':')[1]);
-			soap = Start(Path.Combine(server, "soapserver.py"), soapPort + 1, data);
+			soap = Start(Path.Combine(server, "soapserver.py"), soapPort, data);
 			ftp = Start(Path.Combine(server, "ftpserver.py"), ftpPort, data);
 		}
 
@@ -55,7 +56,7 @@ namespace ELRITRA.Tests
 	}
 
 	/// <summary>
-	/// SqlInfo's update check, download and activation through the SOAP client (useSQL "False") against the stand-ins.
+	/// The update check, the download and the activation through the SOAP client (useSQL "False") against the stand-ins.
 	/// </summary>
 	public class UpdateServiceTests : IClassFixture<UpdateServers>
 	{
@@ -66,11 +67,40 @@ namespace ELRITRA.Tests
 			this.servers = servers;
 		}
 
+		// Runs act; a message box that opens meanwhile (a failure) is closed, which answers it with Cancel.
+		// Returns how many were closed.
+		static int Answering(Form keep, Action act)
+		{
+			int n = 0;
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f != keep && f.Visible)
+					{
+						f.Close();
+						++n;
+						break;
+					}
+			};
+			t.Start();
+			try { act(); }
+			finally { t.Dispose(); }
+			return n;
+		}
+
+		static T Ctl<T>(Form f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true)[0];
+		}
+
 		[Fact]
 		public void UpdateCheckReadsTheOfferedVersion()
 		{
 			SqlInfo sql = new SqlInfo { bServ = false };
-			Assert.True(sql.GetName(true));
+			bool ok = false;
+			Assert.Equal(0, Answering(null, () => ok = sql.GetName(true)));
+			Assert.True(ok);
 			Assert.Equal("2.0.0.0", sql.strVersion);
 			Assert.Equal("Version 2 is out.\nGet it?", sql.strName);
 			Assert.Equal("3", sql.strNumDays);
@@ -81,18 +111,33 @@ namespace ELRITRA.Tests
 		public void DownloadFetchesTheSetupFileIntoTheUpdatesFolder()
 		{
 			SqlInfo sql = new SqlInfo { bServ = false, strNameDL = "LAC_Setup_2.exe" };
-			Assert.True(sql.DownloadSetup());
+			using (DlgDownload d = new DlgDownload { sql = sql, strMessage = "Version 2 is out." })
+			{
+				bool done = false;
+				d.DL_OK += delegate { done = true; };
+				d.Show();
+				Assert.Equal(0, Answering(d, () => Ctl<Button>(d, "btnOK").PerformClick()));
+				Assert.True(done);
+				Assert.Equal("Install", Ctl<Button>(d, "btnOK").Text);
+			}
 			Assert.Equal(10000, sql.fileSize);
-			Assert.Equal(100, sql.nProg);
 			Assert.Equal(File.ReadAllText(servers.SetupFile), File.ReadAllText(Path.Combine(sql.filePath, "LAC_Setup_2.exe")));
 		}
 
 		[Fact]
-		public void ActivationKeyIsRefused()
+		public void ActivationKeyIsRefusedAndTheTrialGoesOn()
 		{
-			SqlInfo sql = new SqlInfo { bServ = false, strActivationKey = "1234.5678.9012.3456" };
-			Assert.False(sql.SelectStatement(out bool used));
-			Assert.True(sql.bInvalidKey);
+			SqlInfo sql = new SqlInfo { bServ = false };
+			using (Registr r = new Registr { activate = DateTime.Now.AddDays(5), ActVersion = "1.0.0.0" })
+			{
+				r.SetSql(sql);
+				r.Show();
+				Ctl<TextBox>(r, "tbKey").Text = "1234.5678.9012.3456";
+				Assert.Equal(1, Answering(r, () => Ctl<Button>(r, "btnActivate").PerformClick()));
+				Assert.True(sql.bInvalidKey);
+				Assert.False(r.bActivation);
+				Assert.Equal(DialogResult.None, r.DialogResult);
+			}
 		}
 	}
 }
