@@ -776,7 +776,7 @@ namespace ELRITRA
                     DlgDwnld.DL_OK += new EventHandler(Dlg_DL_OK);
                     if (DlgDwnld.ShowDialog() == DialogResult.OK)
                     {
-                        System.Diagnostics.Process.Start("explorer", sql.filePath);
+                        System.Diagnostics.Process.Start("explorer", "\"" + sql.filePath + "\"");
                         Application.Exit();
                     }
                     DlgDwnld.DL_OK -= new EventHandler(Dlg_DL_OK);
@@ -1011,7 +1011,7 @@ namespace ELRITRA
                     }
                     if (DlgDwnld.bExit)
                     {
-                        System.Diagnostics.Process.Start("explorer", sql.filePath);
+                        System.Diagnostics.Process.Start("explorer", "\"" + sql.filePath + "\"");
                         Application.Exit();
                     }
                 }

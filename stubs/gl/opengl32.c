@@ -14,7 +14,7 @@
 #include <X11/Xutil.h>
 #include <GL/glx.h>
 
-#define MAXH 64
+#define MAXH 256
 
 /* PIXELFORMATDESCRIPTOR as GL.cs lays it out (40 bytes). */
 typedef struct __attribute__((packed)) {

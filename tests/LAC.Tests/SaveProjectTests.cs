@@ -14,9 +14,9 @@ namespace ELRITRA.Tests
 	{
 		const BindingFlags Inst = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-		static object Get(LAC f, string name)
+		static T Get<T>(LAC f, string name)
 		{
-			return typeof(LAC).GetField(name, Inst).GetValue(f);
+			return (T)typeof(LAC).GetField(name, Inst).GetValue(f);
 		}
 
 		static void Set(LAC f, string name, object value)
@@ -29,57 +29,81 @@ namespace ELRITRA.Tests
 			typeof(LAC).GetMethod(name, Inst).Invoke(f, args);
 		}
 
-		static T Ctl<T>(LAC f, string name)
-		{
-			return (T)Get(f, name);
-		}
-
 		// Edits both tabs: name, box count and type, angle, gain, delay, frame, EQ, plane,
-		// frequency, probe and notes.
+		// frequency, probe, notes, and flags from the end of the file.
 		static void Edit(LAC f, int n, int type, int angle, float att, float del, int frame, sbyte eq,
 			float plane, int freq, float probe, string notes)
 		{
-			Ctl<TextBox>(f, "tbProjectA").Text = notes + " hall";
-			Ctl<TextBox>(f, "tbBoxNum").Text = n.ToString();
-			Call(f, "NumBoxChange", Ctl<TextBox>(f, "tbBoxNum"));
-			Ctl<ComboBox[]>(f, "cbBoxArr")[1].SelectedIndex = type;
-			((int[])Get(f, "SA_Arr"))[2] = angle;
-			((DataBoxes)Get(f, "Bdat")).Att[1] = att;
-			((DataBoxes)Get(f, "Bdat")).Del[3] = del;
-			Ctl<ComboBox>(f, "cbFrame").SelectedIndex = frame;
-			((sbyte[,])Get(f, "nEqAttFr"))[0, 4] = eq;
-			((float[,])Get(f, "PlaneCoords"))[0, 1] = plane;
-			Ctl<ComboBox>(f, "cbFreq3").SelectedIndex = freq;
-			((bool[])Get(f, "bFR"))[1] = probe != 0;
-			((float[])Get(f, "mXw"))[1] = probe;
-			((DlgPrint)Get(f, "DlgPrn")).strNotes = notes;
+			Get<TextBox>(f, "tbProjectA").Text = notes + " hall";
+			Get<TextBox>(f, "tbBoxNum").Text = n.ToString();
+			Call(f, "NumBoxChange", Get<TextBox>(f, "tbBoxNum"));
+			Get<ComboBox[]>(f, "cbBoxArr")[1].SelectedIndex = type;
+			Get<int[]>(f, "SA_Arr")[2] = angle;
+			Get<DataBoxes>(f, "Bdat").Att[1] = att;
+			Get<DataBoxes>(f, "Bdat").Del[3] = del;
+			Get<ComboBox>(f, "cbFrame").SelectedIndex = frame;
+			Get<sbyte[,]>(f, "nEqAttFr")[0, 4] = eq;
+			Get<float[,]>(f, "PlaneCoords")[0, 1] = plane;
+			Get<ComboBox>(f, "cbFreq3").SelectedIndex = freq;
+			Get<bool[]>(f, "bFR")[1] = probe != 0;
+			Get<float[]>(f, "mXw")[1] = probe;
+			Get<DlgPrint>(f, "DlgPrn").strNotes = notes;
+			Set(f, "bShowErr", probe == 0);
+			Set(f, "bPrDate", probe != 0);
 		}
 
 		static void AssertEdited(LAC f)
 		{
-			Assert.Equal("Stage left hall", Ctl<TextBox>(f, "tbProjectA").Text);
-			Assert.Equal(6, (int)Get(f, "nBoxNum"));
-			Assert.Equal(2, ((int[])Get(f, "Box_model"))[1]);
-			Assert.Equal(5, ((int[])Get(f, "SA_Arr"))[2]);
-			Assert.Equal(-6f, ((DataBoxes)Get(f, "Bdat")).Att[1]);
-			Assert.Equal(2.5f, ((DataBoxes)Get(f, "Bdat")).Del[3]);
-			Assert.Equal(3, Ctl<ComboBox>(f, "cbFrame").SelectedIndex);
-			Assert.Equal((sbyte)-5, ((sbyte[,])Get(f, "nEqAttFr"))[0, 4]);
-			Assert.Equal(80f, ((float[,])Get(f, "PlaneCoords"))[0, 1]);
-			Assert.Equal(10, Ctl<ComboBox>(f, "cbFreq3").SelectedIndex);
-			Assert.True(((bool[])Get(f, "bFR"))[1]);
-			Assert.Equal(12.5f, ((float[])Get(f, "mXw"))[1]);
-			Assert.Equal("Stage left", ((DlgPrint)Get(f, "DlgPrn")).strNotes);
+			Assert.Equal("Stage left hall", Get<TextBox>(f, "tbProjectA").Text);
+			Assert.Equal(6, Get<int>(f, "nBoxNum"));
+			Assert.Equal(2, Get<int[]>(f, "Box_model")[1]);
+			Assert.Equal(5, Get<int[]>(f, "SA_Arr")[2]);
+			Assert.Equal(-6f, Get<DataBoxes>(f, "Bdat").Att[1]);
+			Assert.Equal(2.5f, Get<DataBoxes>(f, "Bdat").Del[3]);
+			Assert.Equal(3, Get<ComboBox>(f, "cbFrame").SelectedIndex);
+			Assert.Equal((sbyte)-5, Get<sbyte[,]>(f, "nEqAttFr")[0, 4]);
+			Assert.Equal(80f, Get<float[,]>(f, "PlaneCoords")[0, 1]);
+			Assert.Equal(10, Get<ComboBox>(f, "cbFreq3").SelectedIndex);
+			Assert.True(Get<bool[]>(f, "bFR")[1]);
+			Assert.Equal(12.5f, Get<float[]>(f, "mXw")[1]);
+			Assert.Equal("Stage left", Get<DlgPrint>(f, "DlgPrn").strNotes);
+			Assert.False(Get<bool>(f, "bShowErr"));
+			Assert.True(Get<bool>(f, "bPrDate"));
 		}
 
+		// The start-up steps of LAC_Load without its command line (the test host's). The test
+		// host is not beside the library, so DllLoad finds it through SpData.Path, its second try.
 		static LAC Open()
 		{
 			LAC f = new LAC();
-			// The test host starts elsewhere, so the library beside the tests is loaded through
-			// the program's second try, SpData.Path.
-			((SpeakerData)Get(f, "SpData")).Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-			f.Show();
+			Get<SpeakerData>(f, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
+			Call(f, "DllLoad");
+			Call(f, "ProjectInit");
+			Call(f, "BoxesInit");
+			f.LAC_OpensBy = "LAC";
 			return f;
+		}
+
+		// OpenProject that fails the test instead of waiting on a message box (a misread file).
+		static void OpenProject(LAC f, string path)
+		{
+			bool dialog = false;
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate
+			{
+				foreach (Form d in Application.OpenForms)
+					if (d.Modal)
+					{
+						dialog = true;
+						d.Close();
+						break;
+					}
+			};
+			t.Start();
+			Call(f, "OpenProject", path);
+			t.Dispose();
+			Assert.False(dialog, "OpenProject showed a message box");
 		}
 
 		[Fact]
@@ -93,12 +117,11 @@ namespace ELRITRA.Tests
 				Call(f, "SaveProject", path);
 
 				Assert.Equal("DRADETIA Line Array Calculator II - " + Path.GetFileName(path), f.Text);
-				Assert.False((bool)Get(f, "bFileChange"));
+				Assert.False(Get<bool>(f, "bFileChange"));
 
 				Edit(f, 3, 1, 2, -1f, 0f, 1, 0, 50f, 4, 0f, "Other");
-				Set(f, "bFileChange", false);
-				f.LAC_OpensBy = "LAC";
-				Call(f, "OpenProject", path);
+				Set(f, "bFileChange", false); // the changes are dropped, as "No" at the save prompt
+				OpenProject(f, path);
 
 				AssertEdited(f);
 			}
@@ -113,11 +136,11 @@ namespace ELRITRA.Tests
 				f.LAC_OpensBy = "TM";
 				Edit(f, 6, 2, 5, -6f, 2.5f, 3, -5, 80f, 10, 12.5f, "Stage left");
 				f.GetLACdata();
-				byte[] data = (byte[])Get(f, "byteLACdata");
+				byte[] data = Get<byte[]>(f, "byteLACdata");
 
 				Edit(f, 3, 1, 2, -1f, 0f, 1, 0, 50f, 4, 0f, "Other");
 				f.SetLACdata(data);
-				Call(f, "OpenProject", " ");
+				OpenProject(f, " ");
 
 				AssertEdited(f);
 			}

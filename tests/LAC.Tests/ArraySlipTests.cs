@@ -1,0 +1,227 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ELRITRA.Tests
+{
+	/// <summary>
+	/// Rules of the array configuration and its printout that were once broken: aperture ends,
+	/// the load checks of compact boxes, the top-frame chart, the top angle bar, the ground-stack
+	/// pin label, the printed angles, the frame list of an opened project and print preview.
+	/// </summary>
+	public class ArraySlipTests
+	{
+		static void Models(LAC f, params int[] models)
+		{
+			for (int i = 0; i < models.Length; i++)
+			{
+				f.BoxNumber = i;
+				f.BoxType = models[i];
+			}
+		}
+
+		static float Distance(float x1, float y1, float x2, float y2)
+		{
+			return (float)Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+		}
+
+		// Runs a call that opens modal windows (preview, print dialog, message box) and closes
+		// them as they show, the innermost first.
+		static void Closing(Action call)
+		{
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate
+			{
+				Form last = null;
+				foreach (Form d in Application.OpenForms)
+					if (d.Modal)
+						last = d;
+				if (last != null)
+					last.Close();
+			};
+			t.Start();
+			call();
+			t.Dispose();
+		}
+
+		[Fact]
+		public void ApertureLiesInsideEachBoxByHalfTheDifference()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				f.NumberOfBoxes = 2;
+				Box[] boxes = TestForm.Get<Box[]>(f, "Boxes");
+				float[] half = TestForm.Get<float[]>(f, "HalfDifference");
+				for (int i = 0; i < 2; i++)
+				{
+					Box b = boxes[i];
+					Assert.True(b.Y_top_of_box > b.Y_top_of_aperture && b.Y_top_of_aperture > b.Y_bottom_of_aperture
+						&& b.Y_bottom_of_aperture > b.Y_bottom_of_box);
+					Assert.Equal(half[i], Distance(b.X_top_of_box, b.Y_top_of_box, b.X_top_of_aperture, b.Y_top_of_aperture), 4);
+					Assert.Equal(half[i], Distance(b.X_bottom_of_box, b.Y_bottom_of_box, b.X_bottom_of_aperture, b.Y_bottom_of_aperture), 4);
+				}
+			}
+		}
+
+		// Model 17 on top (its frame data must exist) over model 8: the crossing on the box
+		// edge lies on the line through the array's centre of gravity.
+		[Fact]
+		public void CompactBoxesUnderModel17AreCheckedFromTheCentreOfGravity()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				Models(f, 17, 8, 8, 8);
+
+				float x = TestForm.Get<float>(f, "pCrX") - TestForm.Get<float>(f, "CGXaxis1");
+				float y = TestForm.Get<float>(f, "pCrY") - TestForm.Get<float>(f, "CGYaxis1");
+				double theta = TestForm.Get<Box[]>(f, "Boxes")[0].Actual_pointing_angle - Math.PI / 2;
+				Assert.Equal(0.0, x * -Math.Sin(theta) - y * Math.Cos(theta), 4);
+			}
+		}
+
+		[Fact]
+		public void Model8ArrayIsHeldToTheModel8HingeLoad()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				TestForm.Set(f, "bShowWarning", false);
+				TestForm.Get<RadioButton>(f, "rbDF10_1").Checked = true;
+				f.NumberOfBoxes = 22;
+				Models(f, Enumerable.Repeat(8, 22).ToArray());
+				TestForm.Get<ComboBox>(f, "cbFrame").SelectedIndex = 5; // Both (AF + AF)
+
+				// 510 lb at a hinge: over the 480 of model 8 at 10:1, under the 700 of model 3.
+				Assert.InRange(TestForm.Get<float>(f, "Fl0"), 480f, 700f);
+				Assert.Equal("Exceeds hinge load for 2 frame suspension at middle of array", TestForm.Get<string>(f, "ErrMessage"));
+			}
+		}
+
+		[Fact]
+		public void TopFrameChartIsTheSameOnScreenAndOnThePrintout()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				f.NumberOfBoxes = 5;
+				Data data = TestForm.Get<Data>(f, "data");
+				float[] screen = (float[])data.FrameChartTopHolesX.Clone();
+
+				using (Bitmap b = new Bitmap(300, 300))
+				using (Graphics g = Graphics.FromImage(b))
+					TestForm.Call(f, "panelTopFrPrintout_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 300, 300)));
+
+				Assert.Equal(screen, data.FrameChartTopHolesX);
+			}
+		}
+
+		// The bar holds (angle + 90) x 2 in half degrees.
+		[Fact]
+		public void TopAngleBarKeepsTheHalfDegree()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				HScrollBar bar = TestForm.Get<HScrollBar>(f, "sbSA1");
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "10.5";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				Assert.Equal(201, bar.Value);
+
+				TestForm.Get<TextBox>(f, "tbSA1A").Text = "-10.5";
+				TestForm.Call(f, "tbSA1A_Leave", null, EventArgs.Empty);
+				Assert.Equal(159, bar.Value);
+			}
+		}
+
+		[Fact]
+		public void GroundStackPinLabelFollowsTheBottomBox()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				f.NumberOfBoxes = 3;
+				TestForm.Get<RadioButton>(f, "rbGround").Checked = true;
+				Models(f, 0, 0, 3);
+
+				TestForm.Call(f, "PrintOutReload");
+
+				Assert.Equal("opp 10", TestForm.Get<string>(f, "strLastBoxU"));
+			}
+		}
+
+		// The bottom box's printed angle: the 13.5° splay between two model-8 boxes (kept as 13)
+		// counts 13.5°, so the cell reads as for a 12° splay under a top box at -1.5°.
+		[Fact]
+		public void PrintedBottomAngleCountsTheModel8HalfDegree()
+		{
+			Func<string, string, Bitmap> cell = (sa1, splay) =>
+			{
+				using (LAC f = TestForm.Open())
+				{
+					f.NumberOfBoxes = 2;
+					Models(f, 8, 8);
+					f.strSA1 = sa1;
+					f.BoxNumber = 1;
+					f.BoxAngle = splay;
+					using (Bitmap page = new Bitmap(1400, 1800))
+					using (Graphics g = Graphics.FromImage(page))
+					{
+						g.Clear(Color.White);
+						TestForm.Call(f, "prnDoc_PrintPage", null, new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null));
+						Rectangle r = TestForm.Get<Printout>(f, "PrOut").rBotBoxSA;
+						Point[] p = { r.Location, new Point(r.Right, r.Bottom) };
+						g.TransformPoints(CoordinateSpace.Device, CoordinateSpace.World, p);
+						return page.Clone(Rectangle.FromLTRB(p[0].X, p[0].Y, p[1].X, p[1].Y), page.PixelFormat);
+					}
+				}
+			};
+
+			Bitmap a = cell("0", "13.5"), b = cell("-1.5", "12");
+
+			for (int y = 0; y < a.Height; y++)
+				for (int x = 0; x < a.Width; x++)
+					Assert.Equal(b.GetPixel(x, y), a.GetPixel(x, y));
+		}
+
+		[Fact]
+		public void OpenedModel8ProjectListsTheFramesAsTheArrayTabDoes()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "hX_" + Guid.NewGuid().ToString("N") + ".lineac");
+			object[] frames;
+			using (LAC f = TestForm.Open())
+			{
+				Models(f, 8, 8, 8, 8);
+				frames = TestForm.Get<ComboBox>(f, "cbFrame").Items.Cast<object>().ToArray();
+				TestForm.Call(f, "SaveProject", path);
+			}
+			using (LAC f = TestForm.Open())
+			{
+				Closing(() => TestForm.Call(f, "OpenProject", path));
+
+				Assert.Equal(8, TestForm.Get<int[]>(f, "Box_model")[0]);
+				Assert.Equal(frames, TestForm.Get<ComboBox>(f, "cbFrame").Items.Cast<object>());
+			}
+			File.Delete(path);
+		}
+
+		// Preview from the toolbar and printing from the preview keep the project name and
+		// print options; only the print dialog's own preview hands its values over.
+		[Fact]
+		public void PreviewWithoutThePrintDialogKeepsTheProjectName()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				TestForm.Get<TextBox>(f, "tbProjectA").Text = "Main hall";
+				TestForm.Set(f, "bPrDate", false);
+
+				Closing(() => TestForm.Call(f, "PrintPrev"));
+				Closing(() => TestForm.Call(f, "printButton_Click", null, EventArgs.Empty));
+
+				Assert.Equal("Main hall", TestForm.Get<TextBox>(f, "tbProjectA").Text);
+				Assert.False(TestForm.Get<bool>(f, "bPrDate"));
+			}
+		}
+	}
+}
