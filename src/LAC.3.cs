@@ -225,8 +225,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - AdapterH*Math.Cos(SAx));
 							this.Boxes[i].X_bottom_of_box = (float)(this.Boxes[i].X_top_of_box - this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i].Y_top_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
@@ -240,8 +240,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_box = this.Boxes[i-1].Y_bottom_of_box;
 							this.Boxes[i].X_bottom_of_box = (float)(this.Boxes[i-1].X_bottom_of_box - this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
@@ -327,8 +327,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - AdapterH*Math.Cos(SAx));
 							this.Boxes[i].X_bottom_of_box = (float)(this.Boxes[i].X_top_of_box - this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i].Y_top_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
@@ -341,8 +341,8 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_box = this.Boxes[i-1].Y_bottom_of_box;
 							this.Boxes[i].X_bottom_of_box = (float)(this.Boxes[i-1].X_bottom_of_box - this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_box = (float)(this.Boxes[i-1].Y_bottom_of_box - this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HeightBox[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HeightBox[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].X_top_of_aperture	  = this.Boxes[i].X_top_of_box    - (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
+							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;

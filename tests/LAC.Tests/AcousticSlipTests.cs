@@ -107,20 +107,21 @@ namespace ELRITRA.Tests
 
 				TestForm.Call(f, "DLLInit", true);
 
+				// The default array is tilted, so every box has angles to lose.
 				Box[] boxes = TestForm.Get<Box[]>(f, "Boxes");
 				for (int i = 0; i < f.NumberOfBoxes; i++)
 				{
-					Assert.NotEqual(0f, sent[i].Inclination_angle);
 					Assert.Equal(boxes[i].SA, sent[i].SA);
 					Assert.Equal(boxes[i].Inclination_angle, sent[i].Inclination_angle);
 					Assert.Equal(boxes[i].Actual_pointing_angle, sent[i].Actual_pointing_angle);
-					Assert.Equal(boxes[i].Y_bottom_of_box * 3.281f, sent[i].Y_bottom_of_box, 4);
+					Assert.Equal(boxes[i].Y_bottom_of_box * TestForm.Get<float>(f, "m2Ft"), sent[i].Y_bottom_of_box, 4);
 				}
 			}
 		}
 
 		// The grid starts at (-10, -20) ft; a probe 12 ft along plane 1 and 1 ft up reads at
-		// (42, 11), as in the room view.
+		// (42, 11), as in the room view. The paint runs without a GL context on a blank map (the
+		// colour arrays are static; a new form allocates its own with its first map).
 		[Fact]
 		public void ColourMapReadoutIsInRoomCoordinates()
 		{

@@ -96,7 +96,7 @@ namespace ELRITRA.Tests
 				Models(f, Enumerable.Repeat(8, 22).ToArray());
 				TestForm.Get<ComboBox>(f, "cbFrame").SelectedIndex = 5; // Both (AF + AF)
 
-				// 510 lb at a hinge: over the 480 of model 8 at 10:1, under the 700 of model 3.
+				// About 510 at a hinge: over model 8's 480 at 10:1, under the 700 of the 83 table.
 				Assert.InRange(TestForm.Get<float>(f, "Fl0"), 480f, 700f);
 				Assert.Equal("Exceeds hinge load for 2 frame suspension at middle of array", TestForm.Get<string>(f, "ErrMessage"));
 			}
@@ -196,8 +196,11 @@ namespace ELRITRA.Tests
 				frames = TestForm.Get<ComboBox>(f, "cbFrame").Items.Cast<object>().ToArray();
 				TestForm.Call(f, "SaveProject", path);
 			}
+			// Opened over a ground stack, whose frame list the box models do not rebuild.
 			using (LAC f = TestForm.Open())
 			{
+				TestForm.Get<RadioButton>(f, "rbGround").Checked = true;
+				TestForm.Set(f, "bFileChange", false);
 				Closing(() => TestForm.Call(f, "OpenProject", path));
 
 				Assert.Equal(8, TestForm.Get<int[]>(f, "Box_model")[0]);
