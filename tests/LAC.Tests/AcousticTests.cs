@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ELRITRA.Tests.TestForm;
 
 namespace ELRITRA.Tests
 {
@@ -13,38 +13,7 @@ namespace ELRITRA.Tests
 	/// </summary>
 	public class AcousticTests
 	{
-		const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 		const int kHz1 = 16, Hz40 = 2, Hz100 = 6, kHz10 = 26;
-
-		static T Get<T>(LAC f, string name)
-		{
-			return (T)typeof(LAC).GetField(name, Flags).GetValue(f);
-		}
-
-		static void Set(LAC f, string name, object value)
-		{
-			typeof(LAC).GetField(name, Flags).SetValue(f, value);
-		}
-
-		static object Call(LAC f, string name, params object[] args)
-		{
-			return typeof(LAC).GetMethod(name, Flags).Invoke(f, args);
-		}
-
-		/// <summary>
-		/// The start-up steps of LAC_Load that matter here. The test host is not beside the
-		/// library, so DllLoad finds it through SpData.Path, its second try.
-		/// </summary>
-		static LAC Open()
-		{
-			LAC f = new LAC();
-			SpeakerData sp = Get<SpeakerData>(f, "SpData");
-			sp.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-			Assert.True((bool)Call(f, "DllLoad"));
-			Call(f, "ProjectInit");
-			Call(f, "BoxesInit");
-			return f;
-		}
 
 		/// <summary>A probe on plane 1, 60 ft out, where the array aims.</summary>
 		static float[] Probe(LAC f)

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
+using static ELRITRA.Tests.TestForm;
 
 namespace ELRITRA.Tests
 {
@@ -17,11 +17,6 @@ namespace ELRITRA.Tests
 	/// </summary>
 	public class ColourMapTests
 	{
-		static T Get<T>(LAC f, string name)
-		{
-			return (T)typeof(LAC).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-		}
-
 		static string Here([CallerFilePath] string path = "")
 		{
 			return Path.GetDirectoryName(path);
@@ -147,7 +142,7 @@ namespace ELRITRA.Tests
 					GL.glReadPixels(0, 0, read.Width, read.Height, GL.PixelFormat.GL_BGR_EXT, GL.PixelType.GL_UNSIGNED_BYTE, d.Scan0);
 					read.UnlockBits(d);
 				};
-				typeof(LAC).GetMethod("copyAcoustMapToClipboardToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lac, new object[] { null, EventArgs.Empty });
+				Call(lac, "copyAcoustMapToClipboardToolStripMenuItem_Click", null, EventArgs.Empty);
 				Settle(lac);
 				Assert.False(Get<bool>(lac, "bClipboard"));
 				read.RotateFlip(RotateFlipType.RotateNoneFlipY);

@@ -1,8 +1,8 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ELRITRA.Tests.TestForm;
 
 namespace ELRITRA.Tests
 {
@@ -12,23 +12,6 @@ namespace ELRITRA.Tests
 	/// </summary>
 	public class SaveProjectTests
 	{
-		const BindingFlags Inst = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-		static T Get<T>(LAC f, string name)
-		{
-			return (T)typeof(LAC).GetField(name, Inst).GetValue(f);
-		}
-
-		static void Set(LAC f, string name, object value)
-		{
-			typeof(LAC).GetField(name, Inst).SetValue(f, value);
-		}
-
-		static void Call(LAC f, string name, params object[] args)
-		{
-			typeof(LAC).GetMethod(name, Inst).Invoke(f, args);
-		}
-
 		// Edits both tabs: name, box count and type, angle, gain, delay, frame, EQ, plane,
 		// frequency, probe, notes, and flags from the end of the file.
 		static void Edit(LAC f, int n, int type, int angle, float att, float del, int frame, sbyte eq,
@@ -69,19 +52,6 @@ namespace ELRITRA.Tests
 			Assert.Equal("Stage left", Get<DlgPrint>(f, "DlgPrn").strNotes);
 			Assert.False(Get<bool>(f, "bShowErr"));
 			Assert.True(Get<bool>(f, "bPrDate"));
-		}
-
-		// The start-up steps of LAC_Load without its command line (the test host's). The test
-		// host is not beside the library, so DllLoad finds it through SpData.Path, its second try.
-		static LAC Open()
-		{
-			LAC f = new LAC();
-			Get<SpeakerData>(f, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-			Call(f, "DllLoad");
-			Call(f, "ProjectInit");
-			Call(f, "BoxesInit");
-			f.LAC_OpensBy = "LAC";
-			return f;
 		}
 
 		// OpenProject that fails the test instead of waiting on a message box (a misread file).
