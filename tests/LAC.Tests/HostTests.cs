@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
@@ -26,8 +25,7 @@ namespace ELRITRA.Tests
 			LAC lac = new LAC();
 			// The test host starts elsewhere: the library beside the tests is found through the
 			// program's second try, SpData.Path.
-			object sp = typeof(LAC).GetField("SpData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lac);
-			sp.GetType().GetField("Path").SetValue(sp, Path.Combine(Path.GetDirectoryName(typeof(LAC).Assembly.Location), "LACprima.dll"));
+			TestForm.Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
 			lac.LAC_OpensBy = "TM";
 			lac.SetLACdata(data);
 			bool shown = false;
