@@ -27,29 +27,7 @@ namespace ELRITRA.Tests
 		// the colour map; it is first checked at start, so it is entered from the isobar view.
 		static LAC Open()
 		{
-			LAC lac = new LAC();
-			Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-			lac.LAC_OpensBy = "TM";
-			lac.SetLACdata(File.ReadAllBytes(Path.Combine(Here(), "../../examples/Host/Example.lineac")));
-			bool shown = false;
-			lac.Shown += delegate { shown = true; };
-			Timer t = new Timer();
-			t.Interval = 200;
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f is Registr && f.Visible)
-					{
-						((Button)f.Controls.Find("btnRemind", true)[0]).PerformClick();
-						break;
-					}
-			};
-			t.Start();
-			lac.Show();
-			while (!shown)
-				Application.DoEvents();
-			t.Stop();
-			t.Dispose();
+			LAC lac = ShowHosted(File.ReadAllBytes(Path.Combine(Here(), "../../examples/Host/Example.lineac")));
 			Get<TabControl>(lac, "tabCntrMain").SelectedTab = Get<TabPage>(lac, "tabMapping");
 			Get<RadioButton>(lac, "rbISO").Checked = true;
 			Get<RadioButton>(lac, "rbColMap").Checked = true;

@@ -18,42 +18,10 @@ namespace ELRITRA.Tests
 			return Path.GetDirectoryName(path);
 		}
 
-		// Opens LAC in the host's mode and waits until it is shown; the trial dialog that comes
-		// first is answered with "Remind Me Later".
-		static LAC Open(byte[] data)
-		{
-			LAC lac = new LAC();
-			// The test host starts elsewhere: the library beside the tests is found through the
-			// program's second try, SpData.Path.
-			TestForm.Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-			lac.LAC_OpensBy = "TM";
-			lac.SetLACdata(data);
-			bool shown = false;
-			lac.Shown += delegate { shown = true; };
-			Timer t = new Timer();
-			t.Interval = 200;
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f is Registr && f.Visible)
-					{
-						((Button)f.Controls.Find("btnRemind", true)[0]).PerformClick();
-						break;
-					}
-			};
-			t.Start();
-			lac.Show();
-			while (!shown)
-				Application.DoEvents();
-			t.Stop();
-			t.Dispose();
-			return lac;
-		}
-
 		[Fact]
 		public void HostChangesTheArrayAndReadsTheProjectBack()
 		{
-			LAC lac = Open(File.ReadAllBytes(Path.Combine(Here(), "../../examples/Host/Example.lineac")));
+			LAC lac = TestForm.ShowHosted(File.ReadAllBytes(Path.Combine(Here(), "../../examples/Host/Example.lineac")));
 			List<bool> heard = new List<bool>();
 			lac.DataReset += delegate { heard.Add(lac.bIsArrayConfigValid); };
 
@@ -70,7 +38,7 @@ namespace ELRITRA.Tests
 			Assert.Contains(true, heard);
 			lac.Close();
 
-			LAC back = Open(lac.byteLACdata);
+			LAC back = TestForm.ShowHosted(lac.byteLACdata);
 			back.BoxNumber = 3;
 			Assert.Equal(new object[] { 8, "0.0", 1, "5", "3" },
 				new object[] { back.NumberOfBoxes, back.strSA1, back.BoxType, back.BoxAngle, back.BoxAtt });

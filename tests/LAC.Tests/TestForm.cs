@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ELRITRA.Tests
@@ -26,6 +27,38 @@ namespace ELRITRA.Tests
 			Call(f, "BoxesInit");
 			f.LAC_OpensBy = "LAC";
 			return f;
+		}
+
+		// Opens LAC in the host's mode and waits until it is shown; the trial dialog that comes
+		// first is answered with "Remind Me Later".
+		public static LAC ShowHosted(byte[] data)
+		{
+			LAC lac = new LAC();
+			// The test host starts elsewhere: the library beside the tests is found through the
+			// program's second try, SpData.Path.
+			Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
+			lac.LAC_OpensBy = "TM";
+			lac.SetLACdata(data);
+			bool shown = false;
+			lac.Shown += delegate { shown = true; };
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f is Registr && f.Visible)
+					{
+						((Button)f.Controls.Find("btnRemind", true)[0]).PerformClick();
+						break;
+					}
+			};
+			t.Start();
+			lac.Show();
+			while (!shown)
+				Application.DoEvents();
+			t.Stop();
+			t.Dispose();
+			return lac;
 		}
 
 		public static T Get<T>(object o, string name)
