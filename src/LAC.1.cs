@@ -193,7 +193,6 @@ namespace ELRITRA
 		float BottomRigXYaxisX, BottomRigXYaxisY;
 		float CGXYaxisX1, CGXYaxisY1, CGXYaxisX2, CGXYaxisY2;
 		float CGXaxis1, CGYaxis1;
-		float CGXaxis86, CGYaxis86;
 		float pCrX, pCrY;
 		float Fl0;							//force in the hinge
 		bool bFrontRigValid;
@@ -248,7 +247,6 @@ namespace ELRITRA
 		float mXw0, mYw0;
 		float PlX1, PlY1, PlX2, PlY2;
 		double PlaneAng;
-		float r;
 		int nSelPlane;
 		int nHstPl, nHendPl;
 		int nHPl, nLPl;
