@@ -371,8 +371,6 @@ namespace ELRITRA
 		{
 			tbBoxNum.Text = nBoxNum.ToString();
 
-			tbProjectA.Text = tbProjectM.Text;
-
 			TabInit(nBoxNum, nBoxNum);
 
 			copyAcoustMapToClipboardToolStripMenuItem.Enabled = false;

@@ -1415,6 +1415,7 @@ namespace ELRITRA
 			// Recalculation is turned back on just before the units are set, so the unit change
 			// events recompute with the loaded data.
 			bRecalc = true; // now recalculate
+			nUnits = SaveUnits ? 1 : 2; // tbTemp holds the file's units
 			rbFtLb.Checked = SaveUnits; // to call CheckedChanged events:
 
 			if (SaveUnits == false) // project file was saved in kg & meters

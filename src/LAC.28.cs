@@ -390,6 +390,7 @@ namespace ELRITRA
 
                 if (prnDlg.ShowDialog() == DialogResult.OK)
                 {
+                    prnDoc.PrintController = new StandardPrintController(); // a preview may have left its own
                     prnDoc.Print();
                 }
 
@@ -760,9 +761,9 @@ namespace ELRITRA
                 tbCableWeight.SelectAll();
                 return;
             }
-            // The weight is rounded half-up to a whole number. Example: 12.5 gives 13. The cast
-            // truncates toward zero, so -1.2 gives 0 and is accepted.
-            CableWeight = (int)(f + 0.5f);
+            // The weight is rounded half-up to a whole number and kept in pounds. Example: 12.5 gives
+            // 13. The cast truncates toward zero, so -1.2 gives 0 and is accepted.
+            CableWeight = (int)(f + 0.5f) * (nUnits == 1 ? 1.0f : 2.2046f);
             // A negative weight is refused without changing the results on screen. CableWeight has
             // already been stored by this point.
             if (CableWeight < 0)

@@ -778,6 +778,7 @@ namespace ELRITRA
                     {
                         System.Diagnostics.Process.Start("explorer", "\"" + sql.filePath + "\"");
                         Application.Exit();
+                        return;
                     }
                     DlgDwnld.DL_OK -= new EventHandler(Dlg_DL_OK);
                     if (DlgDwnld.bDoNotShow)
@@ -834,12 +835,14 @@ namespace ELRITRA
                             }
                             else
                             {
+                                bFileChange = false;
                                 Close();
                                 return;
                             }
                     }
                     else
                     {
+                        bFileChange = false;
                         Close();
                         return;
                     }

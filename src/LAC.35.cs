@@ -61,10 +61,11 @@ namespace ELRITRA
 				writer.Write("LAC - DRADETIA Professional");
 				writer.Write(8); // version of the file
 
-				// project name
-				writer.Write(tbProjectA.Text.Length);
-				if (tbProjectA.Text.Length > 0)
-					writer.Write(tbProjectA.Text);
+				// project name, from whichever tab is showing, as Printout takes it
+				string strProject = tabCntrMain.SelectedTab == tabArrayConf ? tbProjectA.Text : tbProjectM.Text;
+				writer.Write(strProject.Length);
+				if (strProject.Length > 0)
+					writer.Write(strProject);
 
 				// box data
 				writer.Write(nBoxNum);

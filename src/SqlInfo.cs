@@ -128,7 +128,7 @@ namespace ELRITRA
 
       public string strActivationKey, strName, strNumDays, strVersion, strNameDL;
       public Int64 nProg;
-      public string filePath;
+      public string filePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII\\Updates";
       public bool bRetry, bInvalidKey;
 
       public event EventHandler Update;

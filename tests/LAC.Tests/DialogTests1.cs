@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -72,6 +73,52 @@ namespace ELRITRA.Tests
 				Ctl<Button>(r, "btnCancel").PerformClick();
 				Assert.Equal(DialogResult.Cancel, r.DialogResult);
 				Assert.False(r.bActivation);
+			}
+		}
+
+		// The program's start with the trial over, its licence file written by the program: Exit in
+		// the trial dialog closes the main window; a save question, answered Cancel, would keep it.
+		[Fact]
+		public void ExpiredTrialExitAtStartClosesTheProgram()
+		{
+			string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII";
+			Directory.CreateDirectory(dir);
+			string file = dir + "\\JBLLACII.dbt";
+			byte[] kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
+			try
+			{
+				using (LAC w = new LAC())
+				{
+					TestForm.Set(w, "ConfigPathDir", dir);
+					TestForm.Set(w, "new_install", "False");
+					TestForm.Set(w, "activated", "False");
+					TestForm.Set(w, "activation_key", "0000-0000-0000-0000");
+					TestForm.Set(w, "version", typeof(LAC).Assembly.GetName().Version.ToString());
+					TestForm.Set(w, "activate_by_date", DateTime.Now.AddDays(-5).ToString("d"));
+					TestForm.Set(w, "check_for_updates", DateTime.Now.AddDays(5).ToString("d"));
+					TestForm.Set(w, "downloaded_new_version", "False");
+					TestForm.Set(w, "useSQL", "False");
+					TestForm.Call(w, "WriteData");
+				}
+				LAC lac = new LAC();
+				TestForm.Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
+				lac.LAC_OpensBy = "LAC";
+				// The trial dialog is closed as Exit closes it; so is any message box.
+				Answering(lac, () =>
+				{
+					lac.Show();
+					DateTime end = DateTime.Now.AddSeconds(20);
+					while (!lac.IsDisposed && DateTime.Now < end)
+						Application.DoEvents();
+				});
+				Assert.True(lac.IsDisposed);
+			}
+			finally
+			{
+				if (kept != null)
+					File.WriteAllBytes(file, kept);
+				else
+					File.Delete(file);
 			}
 		}
 

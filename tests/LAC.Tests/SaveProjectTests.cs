@@ -55,7 +55,7 @@ namespace ELRITRA.Tests
 		}
 
 		// OpenProject that fails the test instead of waiting on a message box (a misread file).
-		static void OpenProject(LAC f, string path)
+		internal static void OpenProject(LAC f, string path)
 		{
 			bool dialog = false;
 			Timer t = new Timer();
