@@ -226,5 +226,46 @@ namespace ELRITRA.Tests
 				Assert.False(TestForm.Get<bool>(f, "bPrDate"));
 			}
 		}
+
+		static Button Ok(Control c)
+		{
+			foreach (Control k in c.Controls)
+			{
+				Button b = k as Button ?? Ok(k);
+				if (b != null && b.Text == "OK")
+					return b;
+			}
+			return null;
+		}
+
+		// File > Print after a preview, both dialogs answered OK: the job reaches the printer,
+		// the PDF queue of stubs/printer, and not the preview's print controller.
+		[Fact]
+		public void PrintAfterAPreviewReachesThePrinter()
+		{
+			string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			int before = Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0;
+			using (LAC f = TestForm.Open())
+			{
+				Closing(() => TestForm.Call(f, "PrintPrev"));
+				Timer t = new Timer();
+				t.Interval = 200;
+				t.Tick += delegate
+				{
+					foreach (Form d in Application.OpenForms)
+						if (d.Modal && Ok(d) != null)
+						{
+							Ok(d).PerformClick();
+							break;
+						}
+				};
+				t.Start();
+				TestForm.Call(f, "Printout");
+				t.Dispose();
+			}
+			for (int i = 0; i < 100 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf).Length == before); i++)
+				System.Threading.Thread.Sleep(200);
+			Assert.Equal(before + 1, Directory.GetFiles(pdf).Length);
+		}
 	}
 }
