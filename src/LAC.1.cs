@@ -358,6 +358,13 @@ namespace ELRITRA
 				if (Answer == DialogResult.Yes)
 					SaveProject(FileName.Length == 0 ? null : FileName);
 			}
+			// ProjectInit reads these and does not set them: the flown cluster (while its handler
+			// still runs), then the start's rigging points and no cable weight.
+			rbFlown.Checked = true;
+			FrontRigPoint = 1;
+			RearRigPoint = 11;
+			CableWeight = 0f;
+			tbCableWeight.Text = "0";
 			ProjectInit();
 			SetData();
 		}

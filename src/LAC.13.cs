@@ -505,7 +505,7 @@ namespace ELRITRA
 				}
 				else
 				{
-					tbCableWeight.Text = ((int)CableWeight).ToString();
+					tbCableWeight.Text = (SaveUnits ? (int)CableWeight : (int)(CableWeight / 2.2046f)).ToString(); // in the file's units, which the window takes below
 				}
 
 				// Setting the value throws if it is above the Maximum set for the cluster type,

@@ -31,9 +31,9 @@ namespace ELRITRA
          }
 
          // Front point list holds 1..10 and rear 2..11, so FrontRigPoint must be 1..10 and
-         // RearRigPoint 2..11 or SelectedIndex throws; the Both frames' "Lo Frame" (12) becomes 11.
+         // RearRigPoint 2..11 or SelectedIndex throws.
          cbFrontPoint.SelectedIndex = FrontRigPoint - 1;
-         cbRearPoint.SelectedIndex = Math.Min(RearRigPoint, 11) - 2;
+         cbRearPoint.SelectedIndex = RearRigPoint - 2;
 
          rbRevTopFrNo.Checked = true;
          rbSinglePointNo.Checked = true;

@@ -352,7 +352,7 @@ namespace ELRITRA
         {
 
             // The project name comes from whichever tab is showing. After the dialog it is written
-            // back to tbProjectA only.
+            // back to both tabs.
             if (tabCntrMain.SelectedTab == tabArrayConf)
             {
                 DlgPrn.strProject = tbProjectA.Text;
@@ -369,7 +369,7 @@ namespace ELRITRA
             // printing so the printout uses them.
             if (DlgPrn.ShowDialog() == DialogResult.OK)
             {
-                tbProjectA.Text = DlgPrn.strProject;
+                tbProjectA.Text = tbProjectM.Text = DlgPrn.strProject;
                 bPrFileName = DlgPrn.bPrFileName;
                 bPrDate = DlgPrn.bPrDate;
                 PrintOutReload();
@@ -403,7 +403,7 @@ namespace ELRITRA
         {
             bPrFileName = DlgPrn.bPrFileName;
             bPrDate = DlgPrn.bPrDate;
-            tbProjectA.Text = DlgPrn.strProject;
+            tbProjectA.Text = tbProjectM.Text = DlgPrn.strProject;
             PrintPrev();
         }
 

@@ -777,6 +777,7 @@ namespace ELRITRA
                     if (DlgDwnld.ShowDialog() == DialogResult.OK)
                     {
                         System.Diagnostics.Process.Start("explorer", "\"" + sql.filePath + "\"");
+                        bFileChange = false;
                         Application.Exit();
                         return;
                     }

@@ -76,10 +76,11 @@ namespace ELRITRA.Tests
 			}
 		}
 
-		// The program's start with the trial over, its licence file written by the program: Exit in
-		// the trial dialog closes the main window; a save question, answered Cancel, would keep it.
-		[Fact]
-		public void ExpiredTrialExitAtStartClosesTheProgram()
+		// The program's start with the trial over, its licence file written by the program's own
+		// WriteData. Install is clicked in the offer of a downloaded version; any other window is
+		// closed, which answers it with Cancel (the trial dialog's Exit, a save question). The form
+		// is returned disposed once the main window has closed.
+		static LAC StartExpired(string downloaded, string version)
 		{
 			string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII";
 			Directory.CreateDirectory(dir);
@@ -93,25 +94,40 @@ namespace ELRITRA.Tests
 					TestForm.Set(w, "new_install", "False");
 					TestForm.Set(w, "activated", "False");
 					TestForm.Set(w, "activation_key", "0000-0000-0000-0000");
-					TestForm.Set(w, "version", typeof(LAC).Assembly.GetName().Version.ToString());
+					TestForm.Set(w, "version", version);
 					TestForm.Set(w, "activate_by_date", DateTime.Now.AddDays(-5).ToString("d"));
 					TestForm.Set(w, "check_for_updates", DateTime.Now.AddDays(5).ToString("d"));
-					TestForm.Set(w, "downloaded_new_version", "False");
+					TestForm.Set(w, "downloaded_new_version", downloaded);
 					TestForm.Set(w, "useSQL", "False");
 					TestForm.Call(w, "WriteData");
 				}
-				LAC lac = new LAC();
-				TestForm.Get<SpeakerData>(lac, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
-				lac.LAC_OpensBy = "LAC";
-				// The trial dialog is closed as Exit closes it; so is any message box.
-				Answering(lac, () =>
+				LAC main = new LAC();
+				TestForm.Get<SpeakerData>(main, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
+				main.LAC_OpensBy = "LAC";
+				Timer t = new Timer();
+				t.Interval = 200;
+				t.Tick += delegate
 				{
-					lac.Show();
-					DateTime end = DateTime.Now.AddSeconds(20);
-					while (!lac.IsDisposed && DateTime.Now < end)
-						Application.DoEvents();
-				});
-				Assert.True(lac.IsDisposed);
+					foreach (Form f in Application.OpenForms)
+						if (f is DlgDownload && f.Visible)
+						{
+							Ctl<Button>(f, "btnOK").PerformClick();
+							break;
+						}
+						else if (f != main && f.Visible)
+						{
+							f.Close();
+							break;
+						}
+				};
+				t.Start();
+				main.Show();
+				DateTime end = DateTime.Now.AddSeconds(20);
+				while (!main.IsDisposed && DateTime.Now < end)
+					Application.DoEvents();
+				t.Stop();
+				t.Dispose();
+				return main;
 			}
 			finally
 			{
@@ -119,6 +135,36 @@ namespace ELRITRA.Tests
 					File.WriteAllBytes(file, kept);
 				else
 					File.Delete(file);
+			}
+		}
+
+		// Exit in the trial dialog closes the main window; a save question, answered Cancel, would
+		// keep it.
+		[Fact]
+		public void ExpiredTrialExitAtStartClosesTheProgram()
+		{
+			Assert.True(StartExpired("False", typeof(LAC).Assembly.GetName().Version.ToString()).IsDisposed);
+		}
+
+		// Install of a newer version downloaded earlier ends the start with no save question, whose
+		// Cancel would keep the main window past the expired trial. Explorer is the stand-in.
+		[Fact]
+		public void InstallAtStartEndsTheProgramWithoutASaveQuestion()
+		{
+			string path = Environment.GetEnvironmentVariable("PATH");
+			string stubs = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(stubs, "stubs", "bin")))
+				stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "bin") + ":" + path);
+			try
+			{
+				Assert.True(StartExpired("True", "9.0.0.0").IsDisposed);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				// Application.Exit posts a quit message: it is taken here, not by a later dialog.
+				Application.DoEvents();
 			}
 		}
 

@@ -7,22 +7,39 @@ using static ELRITRA.Tests.TestForm;
 namespace ELRITRA.Tests
 {
 	/// <summary>
-	/// Slips once seen in use: File > New after a "Both" frame, a metric project's temperature and
-	/// cable weight, and the project name of either tab.
+	/// Slips once seen in use: File > New from any array, a metric project's temperature and
+	/// cable weight, and the project name of either tab and of the print dialog.
 	/// </summary>
 	public class ProjectSlipTests
 	{
+		// File > New gives the array of a fresh start (flown, AF, points 1 and 11, no cable weight)
+		// after a ground stack, and after "Both (AF + SF)" with front point 11 and a cable weight.
 		[Fact]
-		public void NewAfterABothFrameStartsOnTheTenthRearHole()
+		public void NewFromAnyArrayGivesTheFreshStart()
 		{
 			using (LAC f = Open())
 			{
+				Get<RadioButton>(f, "rbGround").Checked = true;
+				Set(f, "bFileChange", false);
+				Call(f, "newToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.True(Get<RadioButton>(f, "rbFlown").Checked);
+				Assert.Equal(1, Get<int>(f, "ClusterType"));
+				Assert.Equal(130, Get<HScrollBar>(f, "sbSA1").Value);
+			}
+			using (LAC f = Open())
+			{
 				Get<ComboBox>(f, "cbFrame").SelectedIndex = 3;
-				Assert.Equal(12, Get<int>(f, "RearRigPoint"));
+				Get<ComboBox>(f, "cbFrontPoint").SelectedIndex = 10;
+				Assert.Equal(11, Get<int>(f, "FrontRigPoint"));
+				Get<TextBox>(f, "tbCableWeight").Text = "100";
+				Call(f, "tbCableWeight_Leave", null, EventArgs.Empty);
 				Set(f, "bFileChange", false);
 				Call(f, "newToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.Equal(1, Get<ComboBox>(f, "cbFrame").SelectedIndex);
+				Assert.Equal(1, Get<int>(f, "FrontRigPoint"));
 				Assert.Equal(11, Get<int>(f, "RearRigPoint"));
+				Assert.Equal(0f, Get<float>(f, "CableWeight"));
+				Assert.Equal("0", Get<TextBox>(f, "tbCableWeight").Text);
 			}
 		}
 
@@ -62,6 +79,72 @@ namespace ELRITRA.Tests
 				Call(f, "vsbCW_Scroll", null, new ScrollEventArgs(ScrollEventType.SmallDecrement, 0));
 				Assert.Equal("61", Get<TextBox>(f, "tbCableWeight").Text);
 			}
+		}
+
+		// Saved with 50 kg of cable and opened into a window already in m/kg: the box shows 50,
+		// and leaving it keeps the total.
+		[Fact]
+		public void MetricCableWeightOpensInKilograms()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "hS_cable_" + Guid.NewGuid().ToString("N") + ".lineac");
+			float total;
+			using (LAC f = Open())
+			{
+				Get<RadioButton>(f, "rbMKg").Checked = true;
+				Get<TextBox>(f, "tbCableWeight").Text = "50";
+				Call(f, "tbCableWeight_Leave", null, EventArgs.Empty);
+				total = Get<float>(f, "TotalWeight");
+				Call(f, "SaveProject", path);
+			}
+			using (LAC f = Open())
+			{
+				Get<RadioButton>(f, "rbMKg").Checked = true;
+				Set(f, "bFileChange", false);
+				SaveProjectTests.OpenProject(f, path);
+				Assert.Equal("50", Get<TextBox>(f, "tbCableWeight").Text);
+				Call(f, "tbCableWeight_Leave", null, EventArgs.Empty);
+				Assert.Equal(total, Get<float>(f, "TotalWeight"), 2);
+			}
+			File.Delete(path);
+		}
+
+		// The name given in the print dialog on the acoustic tab shows there and is saved.
+		[Fact]
+		public void NameFromThePrintDialogOnTheAcousticTabIsSaved()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "hS_print_" + Guid.NewGuid().ToString("N") + ".lineac");
+			using (LAC f = Open())
+			{
+				Get<TabControl>(f, "tabCntrMain").SelectedTab = Get<TabPage>(f, "tabMapping");
+				Timer t = new Timer();
+				t.Interval = 200;
+				t.Tick += delegate
+				{
+					foreach (Form d in Application.OpenForms)
+						if (d is DlgPrint && d.Visible)
+						{
+							((TextBox)d.Controls.Find("tbProject", true)[0]).Text = "Hall C";
+							((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+							break;
+						}
+						else if (d != f && d.Visible)
+						{
+							d.Close();
+							break;
+						}
+				};
+				t.Start();
+				Call(f, "Printout");
+				t.Dispose();
+				Assert.Equal("Hall C", Get<TextBox>(f, "tbProjectM").Text);
+				Call(f, "SaveProject", path);
+			}
+			using (LAC f = Open())
+			{
+				SaveProjectTests.OpenProject(f, path);
+				Assert.Equal("Hall C", Get<TextBox>(f, "tbProjectA").Text);
+			}
+			File.Delete(path);
 		}
 
 		[Fact]
