@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using static ELRITRA.Tests.TestForm;
 
 namespace ELRITRA.Tests
 {
@@ -14,29 +15,6 @@ namespace ELRITRA.Tests
 		static T Ctl<T>(Form f, string name) where T : Control
 		{
 			return (T)f.Controls.Find(name, true)[0];
-		}
-
-		// Runs act; any other window that opens meanwhile (a message box) is closed, which
-		// answers it with Cancel. Returns how many were closed.
-		static int Answering(Form dlg, Action act)
-		{
-			int n = 0;
-			Timer t = new Timer();
-			t.Interval = 200;
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f != dlg && f.Visible)
-					{
-						f.Close();
-						++n;
-						break;
-					}
-			};
-			t.Start();
-			try { act(); }
-			finally { t.Stop(); t.Dispose(); }
-			return n;
 		}
 
 		static Registr Trial(int daysLeft)
@@ -78,9 +56,9 @@ namespace ELRITRA.Tests
 
 		// The program's start with the trial over, its licence file written by the program's own
 		// WriteData. Install is clicked in the offer of a downloaded version; any other window is
-		// closed, which answers it with Cancel (the trial dialog's Exit, a save question). The form
-		// is returned disposed once the main window has closed.
-		static LAC StartExpired(string downloaded, string version)
+		// closed, which answers it with Cancel (the trial dialog's Exit, a save question). Returns
+		// whether the main window closed; one left open is disposed, so later tests do not meet it.
+		static bool StartExpired(string downloaded, string version)
 		{
 			string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\DRADETIA Professional\\LACII";
 			Directory.CreateDirectory(dir);
@@ -104,30 +82,22 @@ namespace ELRITRA.Tests
 				LAC main = new LAC();
 				TestForm.Get<SpeakerData>(main, "SpData").Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LACprima.dll");
 				main.LAC_OpensBy = "LAC";
-				Timer t = new Timer();
-				t.Interval = 200;
-				t.Tick += delegate
+				Answering(main, () =>
 				{
-					foreach (Form f in Application.OpenForms)
-						if (f is DlgDownload && f.Visible)
-						{
-							Ctl<Button>(f, "btnOK").PerformClick();
-							break;
-						}
-						else if (f != main && f.Visible)
-						{
-							f.Close();
-							break;
-						}
-				};
-				t.Start();
-				main.Show();
-				DateTime end = DateTime.Now.AddSeconds(20);
-				while (!main.IsDisposed && DateTime.Now < end)
-					Application.DoEvents();
-				t.Stop();
-				t.Dispose();
-				return main;
+					main.Show();
+					DateTime end = DateTime.Now.AddSeconds(20);
+					while (!main.IsDisposed && DateTime.Now < end)
+						Application.DoEvents();
+				}, f =>
+				{
+					if (!(f is DlgDownload))
+						return false;
+					Ctl<Button>(f, "btnOK").PerformClick();
+					return true;
+				});
+				bool closed = main.IsDisposed;
+				main.Dispose();
+				return closed;
 			}
 			finally
 			{
@@ -143,7 +113,7 @@ namespace ELRITRA.Tests
 		[Fact]
 		public void ExpiredTrialExitAtStartClosesTheProgram()
 		{
-			Assert.True(StartExpired("False", typeof(LAC).Assembly.GetName().Version.ToString()).IsDisposed);
+			Assert.True(StartExpired("False", typeof(LAC).Assembly.GetName().Version.ToString()));
 		}
 
 		// Install of a newer version downloaded earlier ends the start with no save question, whose
@@ -158,7 +128,7 @@ namespace ELRITRA.Tests
 			Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "bin") + ":" + path);
 			try
 			{
-				Assert.True(StartExpired("True", "9.0.0.0").IsDisposed);
+				Assert.True(StartExpired("True", "9.0.0.0"));
 			}
 			finally
 			{

@@ -116,26 +116,14 @@ namespace ELRITRA.Tests
 			using (LAC f = Open())
 			{
 				Get<TabControl>(f, "tabCntrMain").SelectedTab = Get<TabPage>(f, "tabMapping");
-				Timer t = new Timer();
-				t.Interval = 200;
-				t.Tick += delegate
+				Answering(f, () => Call(f, "Printout"), d =>
 				{
-					foreach (Form d in Application.OpenForms)
-						if (d is DlgPrint && d.Visible)
-						{
-							((TextBox)d.Controls.Find("tbProject", true)[0]).Text = "Hall C";
-							((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
-							break;
-						}
-						else if (d != f && d.Visible)
-						{
-							d.Close();
-							break;
-						}
-				};
-				t.Start();
-				Call(f, "Printout");
-				t.Dispose();
+					if (!(d is DlgPrint))
+						return false;
+					((TextBox)d.Controls.Find("tbProject", true)[0]).Text = "Hall C";
+					((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+					return true;
+				});
 				Assert.Equal("Hall C", Get<TextBox>(f, "tbProjectM").Text);
 				Call(f, "SaveProject", path);
 			}

@@ -61,6 +61,32 @@ namespace ELRITRA.Tests
 			return lac;
 		}
 
+		// Runs act; any other window that opens meanwhile is handed to answer, and, where answer
+		// does not take it, closed, which answers it with Cancel. Returns how many were closed.
+		public static int Answering(Form keep, Action act, Func<Form, bool> answer = null)
+		{
+			int n = 0;
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f != keep && f.Visible)
+					{
+						if (answer == null || !answer(f))
+						{
+							f.Close();
+							++n;
+						}
+						break;
+					}
+			};
+			t.Start();
+			try { act(); }
+			finally { t.Stop(); t.Dispose(); }
+			return n;
+		}
+
 		public static T Get<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, Flags).GetValue(o);

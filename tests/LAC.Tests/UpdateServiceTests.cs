@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ELRITRA.Tests.TestForm;
 
 namespace ELRITRA.Tests
 {
@@ -65,28 +66,6 @@ namespace ELRITRA.Tests
 		public UpdateServiceTests(UpdateServers servers)
 		{
 			this.servers = servers;
-		}
-
-		// Runs act; a message box that opens meanwhile (a failure) is closed, which answers it with Cancel.
-		// Returns how many were closed.
-		static int Answering(Form keep, Action act)
-		{
-			int n = 0;
-			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-					if (f != keep && f.Visible)
-					{
-						f.Close();
-						++n;
-						break;
-					}
-			};
-			t.Start();
-			try { act(); }
-			finally { t.Dispose(); }
-			return n;
 		}
 
 		static T Ctl<T>(Form f, string name) where T : Control
