@@ -403,15 +403,17 @@ namespace ELRITRA
 
                         }
 
-                        // For group members the text and slider are held to -18..+6, so a shift
-                        // never shows OFF (-19). A member at -16 shifted by -4 shows -18.
+                        // For group members the level, text and slider are held to -18..+6, so a
+                        // shift never shows OFF (-19). A member at -16 shifted by -4 shows -18.
                         if (nAttFr[i] > 6)
                         {
+                            nAttFr[i] = 6;
                             SetEditText(TbArr[i], 6);
                             SlArr[i].Value = 6;
                         }
                         else if (nAttFr[i] < -18)
                         {
+                            nAttFr[i] = -18;
                             SetEditText(TbArr[i], -18);
                             SlArr[i].Value = -18;
                         }
