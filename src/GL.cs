@@ -573,7 +573,7 @@ namespace ELRITRA
 
         /// <summary>
         /// The finalizer runs on the finalizer thread, where this context is not current. hDC is
-        /// never released with RelaseDC.
+        /// released with RelaseDC only in Dispose.
         /// </summary>
         ~GL()
         {
@@ -783,6 +783,16 @@ namespace ELRITRA
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (hRC != 0)
+                {
+                    wglDeleteContext(hRC);
+                    hRC = 0;
+                }
+                if (hDC != 0 && IsHandleCreated)
+                {
+                    RelaseDC((uint)Handle, hDC);
+                    hDC = 0;
                 }
             }
             base.Dispose(disposing);
