@@ -113,6 +113,7 @@ namespace ELRITRA
 			// buttons early cannot trigger work on partly loaded data.
 			bool bRevTopFrNo = true;
 			bool bSinglePointNo = true;
+			bool bReadDone = false;
 
 			try
 			{
@@ -962,6 +963,8 @@ namespace ELRITRA
 					bPrFileName = reader.ReadBoolean();
 					bPrDate = reader.ReadBoolean();
 				}
+
+				bReadDone = true;
 			}
 			catch (Exception except)
 			{
@@ -1009,6 +1012,7 @@ namespace ELRITRA
 			{
 				// Both exits (normal and error) release the reader and streams. The title update
 				// and the LACdataReady reset happen only for disk files.
+				if (!bReadDone) bRecalc = true;
 				if (reader != null) reader.Close();
 				if (fs != null)
 				{
