@@ -1178,7 +1178,15 @@ namespace ELRITRA
 			cbBoxChanged(boxIndex, cbBoxArrA);
 
 			if (boxIndex == 0)
+			{
+				if (Box_model[0] == 17)
+				{
+					if (Rigging == 3 || Rigging == 5)
+						Rigging = 4;
+				}
+
 				FrameTypeChanged();
+			}
 
 			CalcBoxes();
 			CheckSubs();
