@@ -219,15 +219,15 @@ namespace ELRITRA
 			// opposite to the angle. The limits are ±90 in 0.1° steps.
 			if (e.Type == ScrollEventType.SmallDecrement) 
 			{
-				if (SA1 == 90) return;
+				if (SA1 >= 90) return;
 
-				SA1 = SA1 + 0.1F;
+				SA1 = Math.Min(SA1 + 0.1F, 90F);
 			}
 			else if (e.Type == ScrollEventType.SmallIncrement)
 			{
-				if (SA1 == -90) return;
+				if (SA1 <= -90) return;
 				
-				SA1 = SA1 - 0.1F;
+				SA1 = Math.Max(SA1 - 0.1F, -90F);
 			}
 
 			// The scrollbar position is SA1*2 + 180, so -90..90 maps to 0..360. For example, SA1 =
