@@ -889,10 +889,13 @@ namespace ELRITRA
 		private bool SetRoom()
 		{
 			float T, H;
+			string sTemp = null, sHumid = null;
+			MethodInvoker readText = delegate { sTemp = tbTemp.Text; sHumid = tbHumid.Text; };
+			if (InvokeRequired) Invoke(readText);
+			else readText();
+			if (!float.TryParse(sTemp, out T) || !float.TryParse(sHumid, out H)) return false;
 			// Fahrenheit is converted to Celsius in imperial units. For example, 68 gives 20.
-			if (nUnits == 1) T = (float.Parse(tbTemp.Text) - 32) * 5 / 9;
-			else T = float.Parse(tbTemp.Text);
-			H = float.Parse(tbHumid.Text);
+			if (nUnits == 1) T = (T - 32) * 5 / 9;
 			SetRoomParams(ref H, ref T);
 			return true;
 		}
