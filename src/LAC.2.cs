@@ -325,9 +325,8 @@ namespace ELRITRA
             return;
          }
 
-         // SA1 moves in whole degrees, so from an integer start the equality test against 90 stops
-         // exactly at the limit.
-         SA1 += 1;
+         // SA1 can hold half degrees from the scroll bar, so the step is cut at the limit.
+         SA1 = Math.Min(SA1 + 1, 90);
 
          if (ClusterType == 2)
          {
@@ -371,7 +370,7 @@ namespace ELRITRA
             return;
          }
 
-         SA1 += 1;
+         SA1 = Math.Min(SA1 + 1, 90);
 
          if (ClusterType == 2)
          {
@@ -415,7 +414,7 @@ namespace ELRITRA
             return;
          }
 
-         SA1 -= 1;
+         SA1 = Math.Max(SA1 - 1, -90);
 
          if (ClusterType == 2)
          {
@@ -458,7 +457,7 @@ namespace ELRITRA
             return;
          }
 
-         SA1 -= 1;
+         SA1 = Math.Max(SA1 - 1, -90);
 
          if (ClusterType == 2)
          {
@@ -497,22 +496,20 @@ namespace ELRITRA
          // one degree of the buttons.
          if (e.Type == ScrollEventType.SmallDecrement)
          {
-            // The exact comparison with 90 only stops the step when SA1 lands on 90 exactly; after
-            // repeated 0.1 float steps it may not, so the bound is not guaranteed by this test
-            // alone.
-            if (SA1 == 90)
+            // Repeated 0.1 float steps may miss 90 exactly, so the step is cut at the limit.
+            if (SA1 >= 90)
             {
                return;
             }
-            SA1 += 0.1f;
+            SA1 = Math.Min(SA1 + 0.1f, 90f);
          }
          else if (e.Type == ScrollEventType.SmallIncrement)
          {
-            if (SA1 == -90)
+            if (SA1 <= -90)
             {
                return;
             }
-            SA1 -= 0.1f;
+            SA1 = Math.Max(SA1 - 0.1f, -90f);
          }
 
          tbSA1A.Text = SA1.ToString(Form01);
