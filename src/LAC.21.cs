@@ -288,7 +288,7 @@ namespace ELRITRA
                 if (bgWorkerSPL.CancellationPending) return false;
                 if (bDrawPL[j] && j > 0) {
                     float fx2, ax, ay;
-                    if (bCr[j - 1]) {
+                    if (bCr[j - 1] && nAngE[j] != -1) {
 
                         // At a corner, the reference ray runs between the plane's last box and the
                         // next box. For the bottom box it uses that box alone, because index+1
