@@ -160,6 +160,8 @@ namespace ELRITRA
             {
                 //nSm 4
                 SPLsm[0, iFr] = SPL[0, iFr];
+                if (MaxSPL[iFr] < SPLsm[0, iFr])
+                    MaxSPL[iFr] = SPLsm[0, iFr];
                 if (nAngles == 1)
                     return;
                 if (nAngles == 2)  //2 angles only
@@ -181,10 +183,6 @@ namespace ELRITRA
                 }
 
                 SPLsm[1, iFr] = (SPL[0, iFr] + SPL[1, iFr] + SPL[2, iFr]) / 3.0f;
-                // Unlike the other modes, row 0 is only checked against MaxSPL here, after the
-                // early returns for small angle counts.
-                if (MaxSPL[iFr] < SPLsm[0, iFr])
-                    MaxSPL[iFr] = SPLsm[0, iFr];
                 if (MaxSPL[iFr] < SPLsm[1, iFr])
                     MaxSPL[iFr] = SPLsm[1, iFr];
                 // Unlike the other modes, jmax4 is not capped by nAngles, so this mode reads up to
@@ -722,7 +720,10 @@ namespace ELRITRA
                 for (int k = 0; k < 3; k++)
                 {
                     if (bgWorker.CancellationPending)
+                    {
+                        e.Cancel = true;
                         return;
+                    }
                     if (!CalcCoverGL(k))
                     {
                         e.Cancel = true;
