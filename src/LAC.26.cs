@@ -20,9 +20,9 @@ namespace ELRITRA
 			XYCoords(e.X, e.Y, out X, out Y);
 			if (bSnapGrid) {
 				// Rounds to the nearest grid multiple. For example, SnapSize 0.5 and X 1.3 give
-				// (int)(2.6 + 0.5) = 3, so Xs = 1.5.
-				Xs = ((int)(X / SnapSize + 0.5)) * SnapSize;
-				Ys = ((int)(Y / SnapSize + 0.5)) * SnapSize;
+				// Math.Floor(2.6 + 0.5) = 3, so Xs = 1.5.
+				Xs = ((float)Math.Floor(X / SnapSize + 0.5)) * SnapSize;
+				Ys = ((float)Math.Floor(Y / SnapSize + 0.5)) * SnapSize;
 			} else {
 				Xs = X;
 				Ys = Y;
@@ -601,10 +601,10 @@ namespace ELRITRA
 								anl *= m2Ft;
 							}
 							if (bSnapGrid) {
-								PlaneCoords[i, 0] = ((int)((PlX1 + r) / SnapSize + 0.5)) * SnapSize;
-								PlaneCoords[i, 2] = ((int)((PlY1 + anl) / SnapSize + 0.5)) * SnapSize;
-								PlaneCoords[i, 1] = ((int)((PlX2 + r) / SnapSize + 0.5)) * SnapSize;
-								PlaneCoords[i, 3] = ((int)((PlY2 + anl) / SnapSize + 0.5)) * SnapSize;
+								PlaneCoords[i, 0] = ((float)Math.Floor((PlX1 + r) / SnapSize + 0.5)) * SnapSize;
+								PlaneCoords[i, 2] = ((float)Math.Floor((PlY1 + anl) / SnapSize + 0.5)) * SnapSize;
+								PlaneCoords[i, 1] = ((float)Math.Floor((PlX2 + r) / SnapSize + 0.5)) * SnapSize;
+								PlaneCoords[i, 3] = ((float)Math.Floor((PlY2 + anl) / SnapSize + 0.5)) * SnapSize;
 							} else {
 								PlaneCoords[i, 0] = PlX1 + r;
 								PlaneCoords[i, 2] = PlY1 + anl;
