@@ -519,13 +519,14 @@ namespace ELRITRA
                     }
                 }
             }
-            // Fallback when the cast line crosses no plane: every end point of every slot, shown
-            // or not, is tested. The nearest one decides the plane and the offset.
+            // Fallback when the cast line crosses no plane: every end point of every shown plane
+            // (of every slot when none is shown) is tested. The nearest one decides the plane and the offset.
             if (nPlanes == -1)
             {
                 fMin = 0;
                 for (i = 0; i < 4; ++i)
                 {
+                    if (!bDrawPL[i] && bDrawPL[0]) continue;
                     if (nUnits == 1)
                     {
                         xdf = mX0 - PlaneCoords[i, 0];
