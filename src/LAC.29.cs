@@ -494,6 +494,8 @@ namespace ELRITRA
                 if (e.Cancelled && restartWorkerFR)
                 {
                     restartWorkerFR = false;
+                    iFrSub = cbFreqSub.SelectedIndex;
+                    iFrTop = cbFreqTop.SelectedIndex;
                     bgWorkerFR.RunWorkerAsync();
                 }
                 else
