@@ -175,6 +175,7 @@ namespace ELRITRA
 							this.tbSA_ArrA[i].Enabled = true;
 							this.vsbSA_Arr[i].Enabled = true;
 							this.vsbSA_ArrA[i].Enabled= true;
+							AdapterH = 0.0F;
 							if( this.nAdapter[i] == 1 )
 							{
 								AdapterH = this.data.VT4800_UAHeight/12.0F;
@@ -286,6 +287,7 @@ namespace ELRITRA
 							this.tbSA_ArrA[i].Enabled = true;
 							this.vsbSA_Arr[i].Enabled = true;
 							this.vsbSA_ArrA[i].Enabled= true;
+							AdapterH = 0.0F;
 							if( this.nAdapter[i] == 1 )
 							{
 								AdapterH = this.data.VT4800_UAHeight/12.0F;
