@@ -940,8 +940,8 @@ namespace ELRITRA
 			//bottom rig point
 			BottomRigXYaxisX = 0;
 			BottomRigXYaxisY = 0;
-			// Rigging 1, 2 and 3 have no bottom rig point, so it is parked at Fmin. In this branch
-			// only, THX/THY are divided by m2Ft when nUnits is not 1.
+			// Rigging 1, 2 and 3 have no bottom rig point, so it is parked at Fmin. Otherwise it
+			// is taken from THX/THY[11], which are already in the display units.
 			if (Rigging == 1)
 			{
 				BottomRigXYaxisX = Fmin;
@@ -959,8 +959,8 @@ namespace ELRITRA
 			}
 			else
 			{
-				BottomRigXYaxisX = THX[11]/m2Ft;
-				BottomRigXYaxisY = THY[11]/m2Ft;
+				BottomRigXYaxisX = THX[11];
+				BottomRigXYaxisY = THY[11];
 			}
 
 			//front rig point hole choice and validity
@@ -1213,7 +1213,7 @@ namespace ELRITRA
 			}
 
 			//rig point loads
-			ArrayWeight = TotalBoxWeight + FrameWeight;
+			ArrayWeight = TotalClusterWeight - TotalFrameWeight + FrameWeight;
 			TotalWeight = ArrayWeight + CableWeight;
 			// This is a two-point lever split: the front load is W*LbRear/LbTotal. Example: weight
 			// 1000, CG 2 from the front and 3 from the rear gives front 600 and rear 400. If both
@@ -1340,6 +1340,7 @@ namespace ELRITRA
 					lblRrPntMsg.Font = new System.Drawing.Font(lblFrPntMsg.Font, System.Drawing.FontStyle.Italic);
 				}
 				lblRrPntMsg.Visible = true;
+				ErrCGMessage = "";
 			}
 			else
 			{

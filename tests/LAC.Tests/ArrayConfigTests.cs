@@ -24,7 +24,7 @@ namespace ELRITRA.Tests
 		}
 
 		[Fact]
-		public void LighterModelLowersTheShownWeight()
+		public void SmallerModelBelowAddsItsAdapterToTheShownWeight()
 		{
 			using (LAC f = TestForm.Open())
 			{
@@ -32,7 +32,8 @@ namespace ELRITRA.Tests
 				f.BoxType = 3;
 
 				Assert.Equal(3, TestForm.Get<int[]>(f, "Box_model")[1]);
-				Assert.Equal("695 lbs", TestForm.Get<Label>(f, "lblTotalWeightSusp").Text);
+				// 695 lbs of boxes and frame, and the 95 lbs adapter between the two sizes.
+				Assert.Equal("790 lbs", TestForm.Get<Label>(f, "lblTotalWeightSusp").Text);
 			}
 		}
 
