@@ -571,6 +571,8 @@ namespace ELRITRA
                             cbFrame.SelectedIndex = 1;
                         else if (Rigging == 8)
                             cbFrame.SelectedIndex = 2;
+
+                        return;
                     }
                 }
                 // Choosing the frame that is already active does nothing more.
