@@ -293,9 +293,11 @@ namespace ELRITRA
                 cbRearPoint.Enabled = false;
 		    } // 1 top hole
 		    else if (Rigging == 5) {  // 2 top and 1 bottom hole
-			    // Model 17 is not supported in this mode. The method returns here without
-			    // restoring bRecalc, so it stays false and no recalculation runs.
+			    // Model 17 is not supported in this mode. The method restores bRecalc and
+			    // returns here, so no recalculation runs.
 			    if (Box_model [0] == 17) {  // CX17
+				    bRecalc = bSw;
+
 				    return;
 			    }
 
