@@ -110,12 +110,13 @@ namespace ELRITRA
              if (MessageBox.Show("You can only use 1 to 24 total boxes!", "WRONG NUMBER OF BOXES!",
              MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
                     {
+                    nBoxNum = nBoxNumSave;
                     tb.Focus();
                     tb.SelectAll();
                     }
                 else
                     {
-                    // Only Cancel rolls back. Retry leaves the rejected value in nBoxNum and puts
+                    // Only Cancel restores the text. Retry keeps the rejected text and puts
                     // focus back in the box for a new entry.
                     nBoxNum = nBoxNumSave; 
                     tb.Text = nBoxNum.ToString();
