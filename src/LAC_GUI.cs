@@ -276,7 +276,8 @@ namespace ELRITRA
                                         // minf→maxf.
                                         pnt[0].X = (float)(nndl.X + dist * (nne2.X - nndl.X));
                                         pnt[0].Y = (float)(nndl.Y + dist * (nne2.Y - nndl.Y));
-                                        n = 1;
+                                        pnt[1] = nne2;
+                                        n = 2;
                                     }
                                     else
                                     {
