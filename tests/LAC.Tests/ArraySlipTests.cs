@@ -136,6 +136,57 @@ namespace ELRITRA.Tests
 			}
 		}
 
+		// The one-degree buttons from a half degree and the 0.1° bar steps stop at ±90.
+		[Fact]
+		public void TopAngleStepsStopAtNinety()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "89.5";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				TestForm.Call(f, "btn1degUp_Click", null, EventArgs.Empty);
+				Assert.Equal(90f, TestForm.Get<float>(f, "SA1"));
+
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "-89.5";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				TestForm.Call(f, "btn1degDnA_Click", null, EventArgs.Empty);
+				Assert.Equal(-90f, TestForm.Get<float>(f, "SA1"));
+
+				TestForm.Set(f, "SA1", 89.95f);
+				for (int i = 0; i < 2; i++)
+					TestForm.Call(f, "vsbSA1_Scroll", null, new ScrollEventArgs(ScrollEventType.SmallDecrement, 0));
+				Assert.Equal(90f, TestForm.Get<float>(f, "SA1"));
+			}
+		}
+
+		// The error of a flown array hung by an invalid centre of gravity goes with the flown
+		// array; Retry after too many boxes keeps the count the tabs are built for.
+		[Fact]
+		public void RejectedStatesDoNotOutliveTheirArray()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "89.5";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				Assert.Equal("Invalid CG Location", TestForm.Get<string>(f, "ErrMessage"));
+				TestForm.Get<RadioButton>(f, "rbGround").Checked = true;
+				Assert.Equal("", TestForm.Get<string>(f, "ErrMessage"));
+			}
+			using (LAC f = TestForm.Open())
+			{
+				TextBox tb = TestForm.Get<TextBox>(f, "tbBoxNum");
+				tb.Text = "30";
+				TestForm.Answering(f, () => TestForm.Call(f, "NumBoxChange", tb), d =>
+				{
+					foreach (Control c in d.Controls)
+						if (c is Button && c.Text.Replace("&", "") == "Retry")
+							((Button)c).PerformClick();
+					return true;
+				});
+				Assert.Equal(4, f.NumberOfBoxes);
+			}
+		}
+
 		[Fact]
 		public void GroundStackPinLabelFollowsTheBottomBox()
 		{

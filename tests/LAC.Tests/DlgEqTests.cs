@@ -111,8 +111,14 @@ namespace ELRITRA.Tests
 		}
 
 		[Fact]
-		public void GroupStopsAtTheTopAndPastesBack()
+		public void GroupStopsAtTheLimitsAndPastesBack()
 		{
+			using (DlgEq d = Open(true, 0, 0, 0, 0, 0, -16))
+			{
+				Drag(d, 2, -4);
+				Assert.Equal(-18, d.nAttFr[5]);
+				Assert.Equal("-18", Tb(d, 5).Text);
+			}
 			using (DlgEq d = Open(true, 0, 0, 0, 0, 0, 4))
 			{
 				d.EqPaste += (s, e) => Array.Copy(d.nAttFr0, d.nAttFr, 27);

@@ -145,5 +145,22 @@ namespace ELRITRA.Tests
 				Assert.Equal("Hall A", Get<TextBox>(f, "tbProjectA").Text);
 			}
 		}
+
+		// A file of another kind is refused, and the window goes on working: Ground still turns
+		// the array into a ground stack.
+		[Fact]
+		public void RefusedFileLeavesTheWindowWorking()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "hS_other_" + Guid.NewGuid().ToString("N") + ".lineac");
+			using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+				w.Write("Some other file");
+			using (LAC f = Open())
+			{
+				Assert.Equal(1, Answering(f, () => Call(f, "OpenProject", path)));
+				Get<RadioButton>(f, "rbGround").Checked = true;
+				Assert.Equal(2, Get<int>(f, "ClusterType"));
+			}
+			File.Delete(path);
+		}
 	}
 }
