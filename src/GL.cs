@@ -497,11 +497,8 @@ namespace ELRITRA
         [DllImport(USR_DLL)]
         public static extern uint GetDC(uint hWnd); //Windows GDI 로서 code 를 수집하여 참조를 얻고 HDC 하나를 만든다
 
-        /// <summary>
-        /// EntryPoint maps the misspelled managed name to the real export.
-        /// </summary>
-        [DllImport(USR_DLL, EntryPoint = "ReleaseDC")]
-        public static extern int RelaseDC(uint hWnd, uint hDC);
+        [DllImport(USR_DLL)]
+        public static extern int ReleaseDC(uint hWnd, uint hDC);
 
         #endregion
 
@@ -573,7 +570,7 @@ namespace ELRITRA
 
         /// <summary>
         /// The finalizer runs on the finalizer thread, where this context is not current. hDC is
-        /// released with RelaseDC only in Dispose.
+        /// released with ReleaseDC only in Dispose.
         /// </summary>
         ~GL()
         {
@@ -791,7 +788,7 @@ namespace ELRITRA
                 }
                 if (hDC != 0 && IsHandleCreated)
                 {
-                    RelaseDC((uint)Handle, hDC);
+                    ReleaseDC((uint)Handle, hDC);
                     hDC = 0;
                 }
             }
