@@ -1461,7 +1461,7 @@ namespace ELRITRA
 			Ysc0 = Ysc;
 
 			// Finds the grid step: the first of 1 to 6, then 8, at which Ysc / Step falls below
-			// 10. With Ysc 64 it stops at Step 7? No: it reaches 8 (64 / 8 = 8).
+			// 10. With Ysc 64 it reaches 8 (64 / 8 = 8).
 			for (int i = 1; i < 8; i++)
 			{
 				if (i == 7) Step = 8;
