@@ -143,8 +143,7 @@ namespace ELRITRA
             }
 
             //Refine total weight with adapter boxes
-            bool bNoError = false;
-            bNoError = true;
+            bool bNoError = true;
 
             int BoxTopIndex = Box_model[0];
             int DF_Index = 0;
