@@ -314,7 +314,7 @@ namespace ELRITRA
 				if (nAttFr[i]<-19 || nAttFr[i]>6)
 					nAttFr[i] = 0;
 
-				SlArr[i].Value = (int)nAttFr[i];
+				SlArr[i].Value = nAttFr[i];
 				SlArr[i].Parent = this;
 				this.SetEditText(TbArr[i], nAttFr[i]);
 				TbArr[i].BackColor = SystemColors.ButtonFace;
@@ -379,7 +379,7 @@ namespace ELRITRA
                 // In a group the dragged band sets the step, and every other member moves by the
                 // same difference. Example: a band at -2 dragged to +1 gives n0 = 3, so a member
                 // at -4 goes to -1.
-                int nAtt0 = (int)nAttFr[nId];
+                int nAtt0 = nAttFr[nId];
                 int nAtt = sl.Value;
                 int n0 = nAtt - nAtt0;
 
@@ -723,7 +723,7 @@ namespace ELRITRA
 
 			for (i=0; i<27; ++i)
 			{
-				SlArr[i].Value = (int)nAttFr[i];
+				SlArr[i].Value = nAttFr[i];
 				this.SetEditText(this.TbArr[i], this.nAttFr[i]);
 				SlArr[i].bGroup = false;
 			}
@@ -886,7 +886,7 @@ namespace ELRITRA
 				if (nAttFr[i] < -19 || nAttFr[i] > 6)
 					nAttFr[i] = 0;
 
-				SlArr[i].Value = (int)nAttFr[i];
+				SlArr[i].Value = nAttFr[i];
 				SlArr[i].Parent = this;
 				this.SetEditText(TbArr[i], nAttFr[i]);
 				TbArr[i].BackColor = SystemColors.ButtonFace;

@@ -527,7 +527,7 @@ namespace ELRITRA
             finally
             {
                 if (ft != null)
-                    ((IDisposable)ft).Dispose();
+                    ft.Dispose();
             }
 
             int nX, nY, SinglePoint, nRearHole;
@@ -606,7 +606,7 @@ namespace ELRITRA
             finally
             {
                 if (p != null)
-                    ((IDisposable)p).Dispose();
+                    p.Dispose();
             }
 
 
@@ -892,7 +892,7 @@ namespace ELRITRA
             finally
             {
                 if (drawFont != null)
-                    ((IDisposable)drawFont).Dispose();
+                    drawFont.Dispose();
             }
 
             // A tour-manager error replaces any other message shown above the plot.
@@ -913,7 +913,7 @@ namespace ELRITRA
                     finally
                     {
                         if (ft != null)
-                            ((IDisposable)ft).Dispose();
+                            ft.Dispose();
                     }
             }
 
@@ -1112,7 +1112,7 @@ namespace ELRITRA
                         nTemp = (int)((SA1new * 10.0f) + 0.5);
                     }
 
-                    SA1new = ((float)nTemp) / 10.0f;
+                    SA1new = nTemp / 10.0f;
                 }
 
                 tbSA1.Text = SA1new.ToString(Form01);
@@ -1213,7 +1213,7 @@ namespace ELRITRA
                         nTemp = (int) ((SA1new*10.0f)+0.5);
                     }
 
-                    SA1new = ((float)nTemp)/10.0f;
+                    SA1new = nTemp/10.0f;
                 }
                
 

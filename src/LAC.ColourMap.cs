@@ -399,8 +399,8 @@ namespace ELRITRA
                     if (bgWorker.CancellationPending)
                         return false;
                     // Cell centres run from -DistX upwards, so the mesh is centred on the origin.
-                    Mesh[i, j, 0] = (float)((i * Step0X) - DistX);
-                    Mesh[i, j, 1] = (float)((j * Step0Z) - DistZ);
+                    Mesh[i, j, 0] = (i * Step0X) - DistX;
+                    Mesh[i, j, 1] = (j * Step0Z) - DistZ;
                 }
             }
             //second mesh with half spacing
@@ -414,8 +414,8 @@ namespace ELRITRA
                 {
                     if (bgWorker.CancellationPending)
                         return false;
-                    Mesh2[i, j, 0] = (float)((i * Step02X) - DistX);
-                    Mesh2[i, j, 1] = (float)((j * Step02Z) - DistZ);
+                    Mesh2[i, j, 0] = (i * Step02X) - DistX;
+                    Mesh2[i, j, 1] = (j * Step02Z) - DistZ;
                 }
             }
             return true;

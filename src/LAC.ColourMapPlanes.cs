@@ -262,9 +262,9 @@ namespace ELRITRA
 						// Per-index increment between neighbouring computed seats. For example,
 						// levels 80 and 84 with nStep=4 give an increment of 1, so the points
 						// between become 81, 82 and 83.
-						float num8 = (this.SPL[num5, j, this.iFr0] - this.SPL[num4, j, this.iFr0]) / (float)this.nStep;
-						float num9 = (this.SPL[num6, j, this.iFr0] - this.SPL[num5, j, this.iFr0]) / (float)this.nStep;
-						float num10 = (this.SPL[num7, j, this.iFr0] - this.SPL[num6, j, this.iFr0]) / (float)this.nStep;
+						float num8 = (this.SPL[num5, j, this.iFr0] - this.SPL[num4, j, this.iFr0]) / this.nStep;
+						float num9 = (this.SPL[num6, j, this.iFr0] - this.SPL[num5, j, this.iFr0]) / this.nStep;
+						float num10 = (this.SPL[num7, j, this.iFr0] - this.SPL[num6, j, this.iFr0]) / this.nStep;
 						int num11 = 1;
 						int num12 = 0;
 						while (num11 < this.nStep)
@@ -279,7 +279,7 @@ namespace ELRITRA
 						// pass's first seat can only be filled now that both are known.
 						if (i > this.nXb1)
 						{
-							float num13 = (this.SPL[num4, j, this.iFr0] - this.SPL[num4 - this.nStep, j, this.iFr0]) / (float)this.nStep;
+							float num13 = (this.SPL[num4, j, this.iFr0] - this.SPL[num4 - this.nStep, j, this.iFr0]) / this.nStep;
 							int num14 = num4 - this.nStep;
 							num11 = 1;
 							num12 = 0;
@@ -302,7 +302,7 @@ namespace ELRITRA
 							}
 							for (int k = num15; k < num7; k++)
 							{
-								num8 = (this.SPL[k, j, this.iFr0] - this.SPL[k, j - this.nStep, this.iFr0]) / (float)this.nStep;
+								num8 = (this.SPL[k, j, this.iFr0] - this.SPL[k, j - this.nStep, this.iFr0]) / this.nStep;
 								num11 = 1;
 								num12 = 0;
 								while (num11 < this.nStep)
@@ -396,9 +396,9 @@ namespace ELRITRA
 						{
 							continue;
 						}
-						float num20 = (this.SPL[num17, j, this.iFr0] - this.SPL[num16, j, this.iFr0]) / (float)this.nStep;
-						float num21 = (this.SPL[num18, j, this.iFr0] - this.SPL[num17, j, this.iFr0]) / (float)this.nStep;
-						float num22 = (this.SPL[num19, j, this.iFr0] - this.SPL[num18, j, this.iFr0]) / (float)this.nStep;
+						float num20 = (this.SPL[num17, j, this.iFr0] - this.SPL[num16, j, this.iFr0]) / this.nStep;
+						float num21 = (this.SPL[num18, j, this.iFr0] - this.SPL[num17, j, this.iFr0]) / this.nStep;
+						float num22 = (this.SPL[num19, j, this.iFr0] - this.SPL[num18, j, this.iFr0]) / this.nStep;
 						int num23 = 1;
 						int num24 = 0;
 						while (num23 < this.nStep)
@@ -411,7 +411,7 @@ namespace ELRITRA
 						}
 						if (i > this.nXb1)
 						{
-							float num25 = (this.SPL[num16, j, this.iFr0] - this.SPL[num16 - this.nStep, j, this.iFr0]) / (float)this.nStep;
+							float num25 = (this.SPL[num16, j, this.iFr0] - this.SPL[num16 - this.nStep, j, this.iFr0]) / this.nStep;
 							int num26 = num16 - this.nStep;
 							num23 = 1;
 							num24 = 0;
@@ -431,7 +431,7 @@ namespace ELRITRA
 							}
 							for (int n = num27; n < num19; n++)
 							{
-								num20 = (this.SPL[n, j, this.iFr0] - this.SPL[n, j - this.nStep, this.iFr0]) / (float)this.nStep;
+								num20 = (this.SPL[n, j, this.iFr0] - this.SPL[n, j - this.nStep, this.iFr0]) / this.nStep;
 								num23 = 1;
 								num24 = 0;
 								while (num23 < this.nStep)
@@ -582,15 +582,15 @@ namespace ELRITRA
 			// Apply iso-mode offset to the SPL threshold
 			if (this.nIsoMode == 1)
 			{
-				num += (float)(Ind * 3);
+				num += Ind * 3;
 			}
 			else if (this.nIsoMode == 2)
 			{
-				num += (float)(Ind * 2);
+				num += Ind * 2;
 			}
 			else if (this.nIsoMode == 3)
 			{
-				num += (float)Ind;
+				num += Ind;
 			}
 
 			// Compute the first coverage point (start of R2 array)
@@ -602,8 +602,8 @@ namespace ELRITRA
 				value.X /= this.m2Ft;
 				value.Y /= this.m2Ft;
 			}
-			double num2 = Math.Cos(fA) / (double)this.m2Ft;
-			double num3 = Math.Sin(fA) / (double)this.m2Ft;
+			double num2 = Math.Cos(fA) / this.m2Ft;
+			double num3 = Math.Sin(fA) / this.m2Ft;
 			float num8;
 			// Base sample spacing is RW/100, scaled by m2Ft in unit mode 2. One GetSPL4 call
 			// samples four points num4 apart, so the march step num5 covers all four.
@@ -658,7 +658,7 @@ namespace ELRITRA
 						num6 = nYStart;
 					}
 				}
-				g = (float)num6 * num4;
+				g = num6 * num4;
 				for (nYStart = num6; nYStart < 4; nYStart++)
 				{
 					if (this.Lev4[nYStart] <= num)
@@ -779,8 +779,8 @@ namespace ELRITRA
 					value.X /= this.m2Ft;
 					value.Y /= this.m2Ft;
 				}
-				num2 = Math.Cos(fA) / (double)this.m2Ft;
-				num3 = Math.Sin(fA) / (double)this.m2Ft;
+				num2 = Math.Cos(fA) / this.m2Ft;
+				num3 = Math.Sin(fA) / this.m2Ft;
 				num8 = num4 / 5f;
 				num5 = num8 * 4f;
 				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
@@ -827,7 +827,7 @@ namespace ELRITRA
 						this.R2[i2, Ind] = 0f;
 						continue;
 					}
-					g = (float)num6 * num8;
+					g = num6 * num8;
 					for (num13 = num6; num13 < 4; num13++)
 					{
 						if (this.Lev4[num13] <= num)
@@ -932,16 +932,16 @@ namespace ELRITRA
 				fB = 0f;
 				return;
 			}
-			float num = (float)this.nLev[0] / 100f;
-			float num2 = (float)this.nR[0] / 255f;
-			float num3 = (float)this.nG[0] / 255f;
-			float num4 = (float)this.nB[0] / 255f;
+			float num = this.nLev[0] / 100f;
+			float num2 = this.nR[0] / 255f;
+			float num3 = this.nG[0] / 255f;
+			float num4 = this.nB[0] / 255f;
 			for (int i = 1; i < 7; i++)
 			{
-				float num5 = (float)this.nLev[i] / 100f;
-				float num6 = (float)this.nR[i] / 255f;
-				float num7 = (float)this.nG[i] / 255f;
-				float num8 = (float)this.nB[i] / 255f;
+				float num5 = this.nLev[i] / 100f;
+				float num6 = this.nR[i] / 255f;
+				float num7 = this.nG[i] / 255f;
+				float num8 = this.nB[i] / 255f;
 				// A channel is interpolated linearly between the previous stop and this one. For
 				// example, stops 1.0→R 1 and 0.8→R 0.5 at position 0.9 give slope 2.5 and offset
 				// -1.5, so R = 0.75. A channel equal at both stops is copied to avoid the

@@ -769,7 +769,7 @@ namespace ELRITRA
                 e.Graphics.ReleaseHdc(hDC);
 
                 // graphics object for metafile
-                dc = Graphics.FromImage((Image)mf);
+                dc = Graphics.FromImage(mf);
 
                 // draw grid array
                 DrawGridArray(dc);
@@ -807,7 +807,7 @@ namespace ELRITRA
                 int xShift = 0;     // shift of scale labels by x
                 int yShift = 0;     // shift of scale labels by y
 
-                using (Font fDraw = new Font("Arial", (float)nFRsize))
+                using (Font fDraw = new Font("Arial", nFRsize))
                 {
                     // get font size param
                     float fntSize = fDraw.GetHeight(dc);
@@ -899,7 +899,7 @@ namespace ELRITRA
                 }
                 if (ErrMessage.Length > 0)
                 {
-                    Font fErr = new Font("Arial", (float)nErrMessFntSize, FontStyle.Bold);
+                    Font fErr = new Font("Arial", nErrMessFntSize, FontStyle.Bold);
                     try
                     {
                         drStrFormat.Alignment = StringAlignment.Center;

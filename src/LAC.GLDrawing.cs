@@ -31,7 +31,7 @@ namespace ELRITRA
 				GLwin.Width = nPlaneWidth;
 				nPlaneHeight0 = nPlaneHeight;
 				nPlaneWidth0 = nPlaneWidth;
-				Aspect = (float)GLwin.Width/(float)GLwin.Height;
+				Aspect = GLwin.Width/(float)GLwin.Height;
 				bInitGL = false;
 			}
 
@@ -87,8 +87,8 @@ namespace ELRITRA
 			float G = Gp[nXb2, nZb2]*256f;
 						
 			{
-				int cmax = (int)240;
-			    int colmax = (int)255;
+				int cmax = 240;
+			    int colmax = 255;
 
 				float max = Math.Max(Math.Max(R, G), B), min = Math.Min(Math.Min(R, G), B);
 				// Lightness on a 0..240 scale from the max and min channels, as in the Windows HSL
@@ -100,7 +100,7 @@ namespace ELRITRA
 				else GL.glColor3f(1f, 1f, 1f);	
 				
 			}
-			DrawFreq((int)iFr0);
+			DrawFreq(iFr0);
 
 			GL.glLineWidth(2f);
 			GL.glColor3f(0f, 0f, 0.5f);
@@ -120,19 +120,19 @@ namespace ELRITRA
 					float Xc, Yc;
 					if(nUnits == 1)
 					{
-						Xc = Xb2[(int)nBoxNum-1] + HorDist - XGrmin;
-						Yc = Yb2[(int)nBoxNum-1] + VerDist - YGrmin;
+						Xc = Xb2[nBoxNum-1] + HorDist - XGrmin;
+						Yc = Yb2[nBoxNum-1] + VerDist - YGrmin;
 					}
 					else 
 					{
-						Xc = (Xb2[(int)nBoxNum-1] - XGrmin)*m2Ft + HorDist;
-						Yc = (Yb2[(int)nBoxNum-1] - YGrmin)*m2Ft + VerDist;
+						Xc = (Xb2[nBoxNum-1] - XGrmin)*m2Ft + HorDist;
+						Yc = (Yb2[nBoxNum-1] - YGrmin)*m2Ft + VerDist;
 					}
 					DrawCircle(Xc, Yc, 1);
 				} 
 				else if(nUnits == 1)
-					DrawCircle(mXb + Xb2[(int)nBoxNum-1] - XGrmin, mYb + Yb2[(int)nBoxNum-1] - YGrmin, 1);
-				else DrawCircle((mXb + Xb2[(int)nBoxNum-1] - XGrmin)*m2Ft, (mYb + Yb2[(int)nBoxNum-1] - YGrmin)*m2Ft, 1);
+					DrawCircle(mXb + Xb2[nBoxNum-1] - XGrmin, mYb + Yb2[nBoxNum-1] - YGrmin, 1);
+				else DrawCircle((mXb + Xb2[nBoxNum-1] - XGrmin)*m2Ft, (mYb + Yb2[nBoxNum-1] - YGrmin)*m2Ft, 1);
 			}
 			float R2;
 
@@ -183,7 +183,7 @@ namespace ELRITRA
 					bDrawPL[i] = true;
 					if(bCntrPl[i] || bFrPl[i] || bRrPl[i] || bSel[i])
 						GL.glColor3f(1f, 0f, 0f);	
-					else GL.glColor3f((float)ListPlaneR/255f, (float)ListPlaneG/255f, (float)ListPlaneB/255f);
+					else GL.glColor3f(ListPlaneR/255f, ListPlaneG/255f, ListPlaneB/255f);
 
 					GL.glLineWidth(2f);
 					GL.glBegin(GL.BeginMode.GL_LINES);
@@ -445,12 +445,12 @@ namespace ELRITRA
 				
 				} finally {
 					if (drawFont != null)
-						((IDisposable)(drawFont)).Dispose();
+						drawFont.Dispose();
 				}
 
-				int XL1 = (int)(panelRoom.Location.X + panelRoom.Width + 2*10);
+				int XL1 = panelRoom.Location.X + panelRoom.Width + 2*10;
 				float XL2 = XL1 - 4;
-				int H = (int)panelRoom.Height;
+				int H = panelRoom.Height;
 				int W = 20; 
 				// Pressure step per legend pixel row. For example, Pmax=100, Pmin=40 and H=300
 				// give 0.2 per row, from the top at the maximum downward.
@@ -472,7 +472,7 @@ namespace ELRITRA
 					}
 				} finally {
 					if (penb != null)
-						((IDisposable)(penb)).Dispose();
+						penb.Dispose();
 				}
 				Pen penw = new Pen(Color.White);
 				try 
@@ -482,7 +482,7 @@ namespace ELRITRA
 					gfxdraw.DrawRectangle(penw, XL1, -1, W, H+1);
 				} finally {
 					if (penw != null)
-						((IDisposable)(penw)).Dispose();
+						penw.Dispose();
 				}
 
 				DrawLegendText(gfxdraw, XL1, 0, XL2, W, H);
@@ -576,7 +576,7 @@ namespace ELRITRA
 			if(Hmax > bmp.Height) Hmax = bmp.Height;
 			} finally {
 				if (drawFont != null)
-					((IDisposable)(drawFont)).Dispose();
+					drawFont.Dispose();
 			}
 			gfx.Dispose();
 
@@ -707,7 +707,7 @@ namespace ELRITRA
 				{
 
 					int Frq = cbFreq1.SelectedIndex;
-					GL.glColor3f((float)nIsoR[Cp]/255f, nIsoG[Cp]/255f, nIsoB[Cp]/255f);	
+					GL.glColor3f(nIsoR[Cp]/255f, nIsoG[Cp]/255f, nIsoB[Cp]/255f);	
 
 					if(nAng>0)
 					{

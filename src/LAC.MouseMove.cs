@@ -79,7 +79,7 @@ namespace ELRITRA
 						}
 						// Turns the change in direction since the grab (LAang) into degrees, so
 						// the splay follows the cursor relative to where the drag began.
-						LDelAng = (LAang - LDang_r) / (float)DegRad;
+						LDelAng = (LAang - LDang_r) / DegRad;
 						int i, iArg;
 						CummBoxAng = 0f;
 						// Sums the splay of boxes 1 to nBoxNum-1. An adapter adds a fixed 5 for
@@ -286,7 +286,7 @@ namespace ELRITRA
 								LDang_r = (float)Math.Atan2(HorDist - Xs * m2Ft, VerDist - Ys * m2Ft);
 							}
 						}
-						SA1 = SAt + (LAang - LDang_r) / (float)DegRad;
+						SA1 = SAt + (LAang - LDang_r) / DegRad;
 						if (SA1 > 90f) {
 							SA1 = 90f;
 						} else if (SA1 < -90f) {
@@ -365,7 +365,7 @@ namespace ELRITRA
 								LDang_r = (float)Math.Atan2(HorDist - Xs * m2Ft, VerDist - Ys * m2Ft);
 							}
 						}
-						LDelAng = (LAang - LDang_r) / (float)DegRad;
+						LDelAng = (LAang - LDang_r) / DegRad;
 						int i, iArg;
 						CummBoxAng = 0f;
 						for (i = 1; i < nBoxNum; i++) {
@@ -885,7 +885,7 @@ namespace ELRITRA
 			// Maps pixels to world coordinates. Y is flipped because screen y grows downward: nY =
 			// 0 gives YGrmin + RH.
 			X = nX * RW / nPlaneWidth + XGrmin;
-			Y = (1 - (float)nY / (float)nPlaneHeight) * RH + YGrmin;
+			Y = (1 - nY / (float)nPlaneHeight) * RH + YGrmin;
 		}
 
 		Single PntToSegmentDistance(Single X0, Single Y0, Single X1, Single Y1, Single X2, Single Y2)
@@ -935,7 +935,7 @@ namespace ELRITRA
 					int i;
 					Single X, Y;
 					dSt = (Single)drawFont.GetHeight(g);
-					X = (Single)panFR.Location.X - dSt / 4;
+					X = panFR.Location.X - dSt / 4;
 					drawFormat.Alignment = StringAlignment.Far;
 					Point p;
 					if (PmaxFR > 0) {
@@ -962,7 +962,7 @@ namespace ELRITRA
 					}
 				} finally {
 					if (drawFont != null)
-						((IDisposable)drawFont).Dispose();
+						drawFont.Dispose();
 				}
 			} catch (Exception) {
 			}

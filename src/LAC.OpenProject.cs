@@ -1454,7 +1454,7 @@ namespace ELRITRA
 			for (int i = 0; i < 24; i++) SetData(i, false); // may produce error if used grfx.paint here
 
 			// The scale bar is inverted: a value of 8 gives Ysc 64 and Xsc 56.
-			Ysc = 72 - (int)vsbScaleA.Value;
+			Ysc = 72 - vsbScaleA.Value;
 			Xsc = (7.0f / 8.0f) * Ysc;
 
 			Xsc0 = Xsc;
@@ -1467,7 +1467,7 @@ namespace ELRITRA
 				if (i == 7) Step = 8;
 				else Step = i;
 
-				float Scale = (float)Ysc / Step;
+				float Scale = Ysc / Step;
 				if (Scale < 10f) break;
 			}
 

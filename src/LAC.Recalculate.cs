@@ -54,8 +54,8 @@ namespace ELRITRA
 			FrameWeight = 0;
 			// m is the model of the first box and t the model of the last, so nBoxNum must be at
 			// least 1. Top frames are looked up by m and bottom or ground frames by t.
-			int m = (int)Box_model[0];
-			int t = (int)Box_model[nBoxNum-1];
+			int m = Box_model[0];
+			int t = Box_model[nBoxNum-1];
 			// Rigging codes follow the weight table: 1 none; 2, 3 a single top frame; 4, 5, 9 a
 			// top frame plus a bottom frame; 6, 7 a ground frame under the last box; 8 two frames
 			// of the AF kind. Any other value leaves FrameWeight at 0.

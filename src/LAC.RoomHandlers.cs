@@ -318,7 +318,7 @@ namespace ELRITRA
 			
 			GL.glEnd();
 				
-			GL.glLineWidth((float)1);		
+			GL.glLineWidth(1);		
 		}
 		
 		/// <summary>
@@ -844,8 +844,8 @@ namespace ELRITRA
 				{
 					if(nUnits==1)
 					{
-						xv=(float)mX0;
-						yv=(float)mY0;
+						xv=mX0;
+						yv=mY0;
 					}
 					else
 					{

@@ -20,7 +20,7 @@ namespace ELRITRA
             Yh = panFR.Height;
             // The plot spans three decades (log10(1000) = 3), so CoefX is pixels per decade; a 900
             // px panel gives 300 px per decade.
-            CoefX = (float)((float)Xw / Math.Log10(1000));
+            CoefX = (float)(Xw / Math.Log10(1000));
             Graphics gg = e.Graphics;
 
             // Copy image to clipboard
@@ -212,7 +212,7 @@ namespace ELRITRA
                     // Frequency[j].
                     for (j = 0; j < 27; j++)
                     {
-                        pnt[j].X = (float)(CoefX) * (float)Math.Log10(Frequency[j] / Fmin);
+                        pnt[j].X = CoefX * (float)Math.Log10(Frequency[j] / Fmin);
                         // Levels above PmaxFR give negative y and levels below PmaxFR-40 go past
                         // the bottom; the screen panel clips both.
                         pnt[j].Y = (PmaxFR - LevFR[i, j]) * PltStpY;
@@ -268,8 +268,8 @@ namespace ELRITRA
                                     // bottom edge, so the curve starts on the axis.
                                     if (l > 0)
                                     {
-                                        nndl = new PointF((float)(CoefX) * (float)Math.Log10(Frequency[l - 1] / Fmin), (PmaxFR - LevFR[i, l - 1]) * PltStpY);
-                                        nne2 = new PointF((float)(CoefX) * (float)Math.Log10(Frequency[l] / Fmin), (PmaxFR - LevFR[i, l]) * PltStpY);
+                                        nndl = new PointF(CoefX * (float)Math.Log10(Frequency[l - 1] / Fmin), (PmaxFR - LevFR[i, l - 1]) * PltStpY);
+                                        nne2 = new PointF(CoefX * (float)Math.Log10(Frequency[l] / Fmin), (PmaxFR - LevFR[i, l]) * PltStpY);
                                         LineSLineS(nndl, nne2, minf, maxf, out dist, out sin);
                                         // dist is treated as a parameter along the segment
                                         // nndl→nne2, giving the crossing with the bottom line
@@ -281,14 +281,14 @@ namespace ELRITRA
                                     }
                                     else
                                     {
-                                        pnt[0].X = (float)(CoefX) * (float)Math.Log10(Frequency[l] / Fmin);
+                                        pnt[0].X = CoefX * (float)Math.Log10(Frequency[l] / Fmin);
                                         pnt[0].Y = (PmaxFR - LevFR[i, l]) * PltStpY;
                                         n = 1;
                                     }
                                 }
                                 else
                                 {
-                                    pnt[n].X = (float)(CoefX) * (float)Math.Log10(Frequency[l] / Fmin);
+                                    pnt[n].X = CoefX * (float)Math.Log10(Frequency[l] / Fmin);
                                     pnt[n].Y = (PmaxFR - LevFR[i, l]) * PltStpY;
                                     n++;
                                 }
@@ -301,7 +301,7 @@ namespace ELRITRA
                                 if (!bFirst)
                                 {
                                     nndl = pnt[n - 1];
-                                    nne2 = new PointF((float)(CoefX) * (float)Math.Log10(Frequency[l] / Fmin), (PmaxFR - LevFR[i, l]) * PltStpY);
+                                    nne2 = new PointF(CoefX * (float)Math.Log10(Frequency[l] / Fmin), (PmaxFR - LevFR[i, l]) * PltStpY);
                                     LineSLineS(nndl, nne2, minf, maxf, out dist, out sin);
                                     pnt[n].X = (float)(nndl.X + dist * (nne2.X - nndl.X));
                                     pnt[n].Y = (float)(nndl.Y + dist * (nne2.Y - nndl.Y));
