@@ -14,18 +14,18 @@ namespace ELRITRA
 		/// </summary>
 		private void CalcPlane()
 		{
-			int num = this.nXb2;
-			int num2 = this.nZb2;
+			int nXEnd = this.nXb2;
+			int nZEnd = this.nZb2;
 			if (!this.bPatches)
 			{
-				num++;
-				num2++;
+				nXEnd++;
+				nZEnd++;
 			}
 			if (this.bPatches)
 			{
-				for (int i = this.nXb1; i <= num; i++)
+				for (int i = this.nXb1; i <= nXEnd; i++)
 				{
-					for (int j = this.nZb1; j <= num2; j++)
+					for (int j = this.nZb1; j <= nZEnd; j++)
 					{
 						// This check is inside the loops, so a negative start index ends the whole
 						// method at once, leaving the maps partly filled.
@@ -37,14 +37,14 @@ namespace ELRITRA
 						{
 							return;
 						}
-						float num3 = this.SPL[i, j, this.iFr0];
+						float fLev00 = this.SPL[i, j, this.iFr0];
 						// The corners reach i+nStep and j+nStep, so SPL must extend nStep beyond
 						// nXb2/nZb2.
-						float num4 = this.SPL[i + this.nStep, j, this.iFr0];
-						float num5 = this.SPL[i + this.nStep, j + this.nStep, this.iFr0];
-						float num6 = this.SPL[i, j + this.nStep, this.iFr0];
-						float num7 = (num3 + num4 + num5 + num6) / 4f;
-						this.GetFillColor3(num7, out var fR, out var fG, out var fB);
+						float fLev10 = this.SPL[i + this.nStep, j, this.iFr0];
+						float fLev11 = this.SPL[i + this.nStep, j + this.nStep, this.iFr0];
+						float fLev01 = this.SPL[i, j + this.nStep, this.iFr0];
+						float fLevMean = (fLev00 + fLev10 + fLev11 + fLev01) / 4f;
+						this.GetFillColor3(fLevMean, out var fR, out var fG, out var fB);
 						LAC.Rp[i, j] = fR;
 						LAC.Bp[i, j] = fB;
 						LAC.Gp[i, j] = fG;
@@ -52,9 +52,9 @@ namespace ELRITRA
 				}
 				return;
 			}
-			for (int k = this.nXb1; k <= num; k++)
+			for (int k = this.nXb1; k <= nXEnd; k++)
 			{
-				for (int l = this.nZb1; l <= num2; l++)
+				for (int l = this.nZb1; l <= nZEnd; l++)
 				{
 					if (this.nXb1 < 0 || this.nZb1 < 0)
 					{
@@ -79,27 +79,27 @@ namespace ELRITRA
 		/// </summary>
 		private void CalcPlane2()
 		{
-			int num = this.nXb1 * 2;
-			int num2 = this.nZb1 * 2;
-			int num3 = this.nXb2 * 2;
-			int num4 = this.nZb2 * 2;
+			int nXStart = this.nXb1 * 2;
+			int nZStart = this.nZb1 * 2;
+			int nXEnd = this.nXb2 * 2;
+			int nZEnd = this.nZb2 * 2;
 			if (!this.bPatches)
 			{
-				num3++;
-				num4++;
+				nXEnd++;
+				nZEnd++;
 			}
 			if (this.bPatches)
 			{
-				for (int i = num; i <= num3; i++)
+				for (int i = nXStart; i <= nXEnd; i++)
 				{
-					for (int j = num2; j <= num4; j++)
+					for (int j = nZStart; j <= nZEnd; j++)
 					{
-						float num5 = this.SPL2[i, j, this.iFr0];
-						float num6 = this.SPL2[i + 1, j, this.iFr0];
-						float num7 = this.SPL2[i + 1, j + 1, this.iFr0];
-						float num8 = this.SPL2[i, j + 1, this.iFr0];
-						float num9 = (num5 + num6 + num7 + num8) / 4f;
-						this.GetFillColor3(num9, out var fR, out var fG, out var fB);
+						float fLev00 = this.SPL2[i, j, this.iFr0];
+						float fLev10 = this.SPL2[i + 1, j, this.iFr0];
+						float fLev11 = this.SPL2[i + 1, j + 1, this.iFr0];
+						float fLev01 = this.SPL2[i, j + 1, this.iFr0];
+						float fLevMean = (fLev00 + fLev10 + fLev11 + fLev01) / 4f;
+						this.GetFillColor3(fLevMean, out var fR, out var fG, out var fB);
 						this.Rp2[i, j] = fR;
 						this.Bp2[i, j] = fB;
 						this.Gp2[i, j] = fG;
@@ -107,9 +107,9 @@ namespace ELRITRA
 				}
 				return;
 			}
-			for (int k = num; k <= num3; k++)
+			for (int k = nXStart; k <= nXEnd; k++)
 			{
-				for (int l = num2; l <= num4; l++)
+				for (int l = nZStart; l <= nZEnd; l++)
 				{
 					this.GetFillColor3(this.SPL2[k, l, this.iFr0], out var fR2, out var fG2, out var fB2);
 					this.Rp2[k, l] = fR2;
@@ -136,7 +136,7 @@ namespace ELRITRA
 			this.fXs2[0] = 0f;
 			this.fXs3[0] = 0f;
 			this.fXs4[0] = 0f;
-			int num = 0;
+			int nLastBand = 0;
 			this.SetFreqs.Invoke(this.iFr0, this.iFrSub, this.iFrTop);
 			if (this.rbMaxSPL.Checked)
 			{
@@ -147,21 +147,21 @@ namespace ELRITRA
 				this.SetDSP(this.nDSP);
 			}
 			// With nStep=2 one pass covers i, i+2, i+4 and i+6, and the next pass starts at i+8.
-			int num2 = this.nStep * 4;
+			int nXStride = this.nStep * 4;
 			bool flag = true;
 			// Negative progress values are used as phase markers. 0..100 is the percentage.
 			this.bgWorker.ReportProgress(-4);
-			for (int i = nXl1; i <= nXl2; i += num2)
+			for (int i = nXl1; i <= nXl2; i += nXStride)
 			{
 				if (this.npXrm > 0)
 				{
 					// A report is sent only when the percentage enters a new 5 % band, which keeps
 					// UI messages few.
-					int num3 = (i - nXl1) * 100 / this.npXrm;
-					if (num3 / 5 > num)
+					int nPercent = (i - nXl1) * 100 / this.npXrm;
+					if (nPercent / 5 > nLastBand)
 					{
-						this.bgWorker.ReportProgress(num3);
-						num = num3 / 5;
+						this.bgWorker.ReportProgress(nPercent);
+						nLastBand = nPercent / 5;
 					}
 				}
 				for (int j = nZl1; j <= nZl2; j += this.nStep)
@@ -172,20 +172,20 @@ namespace ELRITRA
 					}
 					if (this.nUnits == 1)
 					{
-						int num4 = i;
+						int nX1 = i;
 						// In this unit mode the mesh coordinates are divided by m2Ft before being
 						// passed on. X is negated in both modes.
-						this.fXs1[1] = 0f - LAC.Mesh[num4, j, 0] / this.m2Ft;
-						this.fXs1[2] = LAC.Mesh[num4, j, 1] / this.m2Ft;
-						int num5 = num4 + this.nStep;
-						this.fXs2[1] = 0f - LAC.Mesh[num5, j, 0] / this.m2Ft;
-						this.fXs2[2] = LAC.Mesh[num5, j, 1] / this.m2Ft;
-						int num6 = num5 + this.nStep;
-						this.fXs3[1] = 0f - LAC.Mesh[num6, j, 0] / this.m2Ft;
-						this.fXs3[2] = LAC.Mesh[num6, j, 1] / this.m2Ft;
-						int num7 = num6 + this.nStep;
-						this.fXs4[1] = 0f - LAC.Mesh[num7, j, 0] / this.m2Ft;
-						this.fXs4[2] = LAC.Mesh[num7, j, 1] / this.m2Ft;
+						this.fXs1[1] = 0f - LAC.Mesh[nX1, j, 0] / this.m2Ft;
+						this.fXs1[2] = LAC.Mesh[nX1, j, 1] / this.m2Ft;
+						int nX2 = nX1 + this.nStep;
+						this.fXs2[1] = 0f - LAC.Mesh[nX2, j, 0] / this.m2Ft;
+						this.fXs2[2] = LAC.Mesh[nX2, j, 1] / this.m2Ft;
+						int nX3 = nX2 + this.nStep;
+						this.fXs3[1] = 0f - LAC.Mesh[nX3, j, 0] / this.m2Ft;
+						this.fXs3[2] = LAC.Mesh[nX3, j, 1] / this.m2Ft;
+						int nX4 = nX3 + this.nStep;
+						this.fXs4[1] = 0f - LAC.Mesh[nX4, j, 0] / this.m2Ft;
+						this.fXs4[2] = LAC.Mesh[nX4, j, 1] / this.m2Ft;
 
 						this.Set4SeatPosition.Invoke(this.fXs1, this.fXs2, this.fXs3, this.fXs4);
 						this.Lev4[0] = 0f;
@@ -207,10 +207,10 @@ namespace ELRITRA
 						{
 							this.GetCompFR4.Invoke(1, this.iFr0, this.iFrSub, this.iFrTop, this.Lev4, Pha, this.ArrTime, 0);
 						}
-						this.SPL[num4, j, this.iFr0] = this.Lev4[0];
-						this.SPL[num5, j, this.iFr0] = this.Lev4[1];
-						this.SPL[num6, j, this.iFr0] = this.Lev4[2];
-						this.SPL[num7, j, this.iFr0] = this.Lev4[3];
+						this.SPL[nX1, j, this.iFr0] = this.Lev4[0];
+						this.SPL[nX2, j, this.iFr0] = this.Lev4[1];
+						this.SPL[nX3, j, this.iFr0] = this.Lev4[2];
+						this.SPL[nX4, j, this.iFr0] = this.Lev4[3];
 						// Pmin/Pmax are tracked only from computed seats, never from interpolated
 						// values, and only when nStep > 1.
 						if (this.nStep > 1)
@@ -262,32 +262,32 @@ namespace ELRITRA
 						// Per-index increment between neighbouring computed seats. For example,
 						// levels 80 and 84 with nStep=4 give an increment of 1, so the points
 						// between become 81, 82 and 83.
-						float num8 = (this.SPL[num5, j, this.iFr0] - this.SPL[num4, j, this.iFr0]) / this.nStep;
-						float num9 = (this.SPL[num6, j, this.iFr0] - this.SPL[num5, j, this.iFr0]) / this.nStep;
-						float num10 = (this.SPL[num7, j, this.iFr0] - this.SPL[num6, j, this.iFr0]) / this.nStep;
-						int num11 = 1;
-						int num12 = 0;
-						while (num11 < this.nStep)
+						float fInc1 = (this.SPL[nX2, j, this.iFr0] - this.SPL[nX1, j, this.iFr0]) / this.nStep;
+						float fInc2 = (this.SPL[nX3, j, this.iFr0] - this.SPL[nX2, j, this.iFr0]) / this.nStep;
+						float fInc3 = (this.SPL[nX4, j, this.iFr0] - this.SPL[nX3, j, this.iFr0]) / this.nStep;
+						int nOff = 1;
+						int nPrevOff = 0;
+						while (nOff < this.nStep)
 						{
-							this.SPL[num4 + num11, j, this.iFr0] = this.SPL[num4 + num12, j, this.iFr0] + num8;
-							this.SPL[num5 + num11, j, this.iFr0] = this.SPL[num5 + num12, j, this.iFr0] + num9;
-							this.SPL[num6 + num11, j, this.iFr0] = this.SPL[num6 + num12, j, this.iFr0] + num10;
-							num11++;
-							num12++;
+							this.SPL[nX1 + nOff, j, this.iFr0] = this.SPL[nX1 + nPrevOff, j, this.iFr0] + fInc1;
+							this.SPL[nX2 + nOff, j, this.iFr0] = this.SPL[nX2 + nPrevOff, j, this.iFr0] + fInc2;
+							this.SPL[nX3 + nOff, j, this.iFr0] = this.SPL[nX3 + nPrevOff, j, this.iFr0] + fInc3;
+							nOff++;
+							nPrevOff++;
 						}
-						// The gap between the previous pass's last seat (num4-nStep) and this
+						// The gap between the previous pass's last seat (nX1-nStep) and this
 						// pass's first seat can only be filled now that both are known.
 						if (i > this.nXb1)
 						{
-							float num13 = (this.SPL[num4, j, this.iFr0] - this.SPL[num4 - this.nStep, j, this.iFr0]) / this.nStep;
-							int num14 = num4 - this.nStep;
-							num11 = 1;
-							num12 = 0;
-							while (num11 < this.nStep)
+							float fIncBack = (this.SPL[nX1, j, this.iFr0] - this.SPL[nX1 - this.nStep, j, this.iFr0]) / this.nStep;
+							int nXBack = nX1 - this.nStep;
+							nOff = 1;
+							nPrevOff = 0;
+							while (nOff < this.nStep)
 							{
-								this.SPL[num14 + num11, j, this.iFr0] = this.SPL[num14 + num12, j, this.iFr0] + num13;
-								num11++;
-								num12++;
+								this.SPL[nXBack + nOff, j, this.iFr0] = this.SPL[nXBack + nPrevOff, j, this.iFr0] + fIncBack;
+								nOff++;
+								nPrevOff++;
 							}
 						}
 						// The Z gap is filled from row j-nStep up to row j. That row was finished
@@ -295,21 +295,21 @@ namespace ELRITRA
 						// Columns start one gap earlier when the X back-fill above also ran.
 						if (j > this.nZb1)
 						{
-							int num15 = num4;
+							int nXFrom = nX1;
 							if (i > this.nXb1)
 							{
-								num15 -= this.nStep;
+								nXFrom -= this.nStep;
 							}
-							for (int k = num15; k < num7; k++)
+							for (int k = nXFrom; k < nX4; k++)
 							{
-								num8 = (this.SPL[k, j, this.iFr0] - this.SPL[k, j - this.nStep, this.iFr0]) / this.nStep;
-								num11 = 1;
-								num12 = 0;
-								while (num11 < this.nStep)
+								fInc1 = (this.SPL[k, j, this.iFr0] - this.SPL[k, j - this.nStep, this.iFr0]) / this.nStep;
+								nOff = 1;
+								nPrevOff = 0;
+								while (nOff < this.nStep)
 								{
-									this.SPL[k, j - this.nStep + num11, this.iFr0] = this.SPL[k, j - this.nStep + num12, this.iFr0] + num8;
-									num11++;
-									num12++;
+									this.SPL[k, j - this.nStep + nOff, this.iFr0] = this.SPL[k, j - this.nStep + nPrevOff, this.iFr0] + fInc1;
+									nOff++;
+									nPrevOff++;
 								}
 							}
 						}
@@ -318,18 +318,18 @@ namespace ELRITRA
 					{
 						// Same as the branch above, except that mesh coordinates are passed
 						// without the m2Ft division.
-						int num16 = i;
-						this.fXs1[1] = 0f - LAC.Mesh[num16, j, 0];
-						this.fXs1[2] = LAC.Mesh[num16, j, 1];
-						int num17 = num16 + this.nStep;
-						this.fXs2[1] = 0f - LAC.Mesh[num17, j, 0];
-						this.fXs2[2] = LAC.Mesh[num17, j, 1];
-						int num18 = num17 + this.nStep;
-						this.fXs3[1] = 0f - LAC.Mesh[num18, j, 0];
-						this.fXs3[2] = LAC.Mesh[num18, j, 1];
-						int num19 = num18 + this.nStep;
-						this.fXs4[1] = 0f - LAC.Mesh[num19, j, 0];
-						this.fXs4[2] = LAC.Mesh[num19, j, 1];
+						int nX1 = i;
+						this.fXs1[1] = 0f - LAC.Mesh[nX1, j, 0];
+						this.fXs1[2] = LAC.Mesh[nX1, j, 1];
+						int nX2 = nX1 + this.nStep;
+						this.fXs2[1] = 0f - LAC.Mesh[nX2, j, 0];
+						this.fXs2[2] = LAC.Mesh[nX2, j, 1];
+						int nX3 = nX2 + this.nStep;
+						this.fXs3[1] = 0f - LAC.Mesh[nX3, j, 0];
+						this.fXs3[2] = LAC.Mesh[nX3, j, 1];
+						int nX4 = nX3 + this.nStep;
+						this.fXs4[1] = 0f - LAC.Mesh[nX4, j, 0];
+						this.fXs4[2] = LAC.Mesh[nX4, j, 1];
 
 						this.Set4SeatPosition.Invoke(this.fXs1, this.fXs2, this.fXs3, this.fXs4);
 						this.Lev4[0] = (this.Lev4[1] = (this.Lev4[2] = (this.Lev4[3] = 0f)));
@@ -346,10 +346,10 @@ namespace ELRITRA
 						{
 							this.GetCompFR4.Invoke(1, this.iFr0, this.iFrSub, this.iFrTop, this.Lev4, Pha, this.ArrTime, 0);
 						}
-						this.SPL[num16, j, this.iFr0] = this.Lev4[0];
-						this.SPL[num17, j, this.iFr0] = this.Lev4[1];
-						this.SPL[num18, j, this.iFr0] = this.Lev4[2];
-						this.SPL[num19, j, this.iFr0] = this.Lev4[3];
+						this.SPL[nX1, j, this.iFr0] = this.Lev4[0];
+						this.SPL[nX2, j, this.iFr0] = this.Lev4[1];
+						this.SPL[nX3, j, this.iFr0] = this.Lev4[2];
+						this.SPL[nX4, j, this.iFr0] = this.Lev4[3];
 						if (this.nStep > 1)
 						{
 							if (flag)
@@ -396,49 +396,49 @@ namespace ELRITRA
 						{
 							continue;
 						}
-						float num20 = (this.SPL[num17, j, this.iFr0] - this.SPL[num16, j, this.iFr0]) / this.nStep;
-						float num21 = (this.SPL[num18, j, this.iFr0] - this.SPL[num17, j, this.iFr0]) / this.nStep;
-						float num22 = (this.SPL[num19, j, this.iFr0] - this.SPL[num18, j, this.iFr0]) / this.nStep;
-						int num23 = 1;
-						int num24 = 0;
-						while (num23 < this.nStep)
+						float fInc1 = (this.SPL[nX2, j, this.iFr0] - this.SPL[nX1, j, this.iFr0]) / this.nStep;
+						float fInc2 = (this.SPL[nX3, j, this.iFr0] - this.SPL[nX2, j, this.iFr0]) / this.nStep;
+						float fInc3 = (this.SPL[nX4, j, this.iFr0] - this.SPL[nX3, j, this.iFr0]) / this.nStep;
+						int nOff = 1;
+						int nPrevOff = 0;
+						while (nOff < this.nStep)
 						{
-							this.SPL[num16 + num23, j, this.iFr0] = this.SPL[num16 + num24, j, this.iFr0] + num20;
-							this.SPL[num17 + num23, j, this.iFr0] = this.SPL[num17 + num24, j, this.iFr0] + num21;
-							this.SPL[num18 + num23, j, this.iFr0] = this.SPL[num18 + num24, j, this.iFr0] + num22;
-							num23++;
-							num24++;
+							this.SPL[nX1 + nOff, j, this.iFr0] = this.SPL[nX1 + nPrevOff, j, this.iFr0] + fInc1;
+							this.SPL[nX2 + nOff, j, this.iFr0] = this.SPL[nX2 + nPrevOff, j, this.iFr0] + fInc2;
+							this.SPL[nX3 + nOff, j, this.iFr0] = this.SPL[nX3 + nPrevOff, j, this.iFr0] + fInc3;
+							nOff++;
+							nPrevOff++;
 						}
 						if (i > this.nXb1)
 						{
-							float num25 = (this.SPL[num16, j, this.iFr0] - this.SPL[num16 - this.nStep, j, this.iFr0]) / this.nStep;
-							int num26 = num16 - this.nStep;
-							num23 = 1;
-							num24 = 0;
-							while (num23 < this.nStep)
+							float fIncBack = (this.SPL[nX1, j, this.iFr0] - this.SPL[nX1 - this.nStep, j, this.iFr0]) / this.nStep;
+							int nXBack = nX1 - this.nStep;
+							nOff = 1;
+							nPrevOff = 0;
+							while (nOff < this.nStep)
 							{
-								this.SPL[num26 + num23, j, this.iFr0] = this.SPL[num26 + num24, j, this.iFr0] + num25;
-								num23++;
-								num24++;
+								this.SPL[nXBack + nOff, j, this.iFr0] = this.SPL[nXBack + nPrevOff, j, this.iFr0] + fIncBack;
+								nOff++;
+								nPrevOff++;
 							}
 						}
 						if (j > this.nZb1)
 						{
-							int num27 = num16;
+							int nXFrom = nX1;
 							if (i > this.nXb1)
 							{
-								num27 -= this.nStep;
+								nXFrom -= this.nStep;
 							}
-							for (int n = num27; n < num19; n++)
+							for (int n = nXFrom; n < nX4; n++)
 							{
-								num20 = (this.SPL[n, j, this.iFr0] - this.SPL[n, j - this.nStep, this.iFr0]) / this.nStep;
-								num23 = 1;
-								num24 = 0;
-								while (num23 < this.nStep)
+								fInc1 = (this.SPL[n, j, this.iFr0] - this.SPL[n, j - this.nStep, this.iFr0]) / this.nStep;
+								nOff = 1;
+								nPrevOff = 0;
+								while (nOff < this.nStep)
 								{
-									this.SPL[n, j - this.nStep + num23, this.iFr0] = this.SPL[n, j - this.nStep + num24, this.iFr0] + num20;
-									num23++;
-									num24++;
+									this.SPL[n, j - this.nStep + nOff, this.iFr0] = this.SPL[n, j - this.nStep + nPrevOff, this.iFr0] + fInc1;
+									nOff++;
+									nPrevOff++;
 								}
 							}
 						}
@@ -461,11 +461,11 @@ namespace ELRITRA
 				return false;
 			}
 			this.fXs[0] = 0f;
-			int num = 0;
-			int num2 = this.nXb1 * 2;
-			int num3 = this.nXb2 * 2;
-			int num4 = this.nZb1 * 2;
-			int num5 = this.nZb2 * 2;
+			int nLastBand = 0;
+			int nXStart = this.nXb1 * 2;
+			int nXEnd = this.nXb2 * 2;
+			int nZStart = this.nZb1 * 2;
+			int nZEnd = this.nZb2 * 2;
 			this.SetFreqs.Invoke(this.iFr0, this.iFrSub, this.iFrTop);
 			if (this.rbMaxSPL.Checked)
 			{
@@ -475,19 +475,19 @@ namespace ELRITRA
 			{
 				this.SetDSP(this.nDSP);
 			}
-			for (int i = num2; i <= num3; i++)
+			for (int i = nXStart; i <= nXEnd; i++)
 			{
 				if (this.npXrm > 0)
 				{
 					// Progress is taken on the coarse X scale, so npXrm is shared with SPL_DllRD.
-					int num6 = (i / 2 - this.nXb1) * 100 / this.npXrm;
-					if (num6 / 5 > num)
+					int nPercent = (i / 2 - this.nXb1) * 100 / this.npXrm;
+					if (nPercent / 5 > nLastBand)
 					{
-						this.bgWorker.ReportProgress(num6);
-						num = num6 / 5;
+						this.bgWorker.ReportProgress(nPercent);
+						nLastBand = nPercent / 5;
 					}
 				}
-				for (int j = num4; j <= num5; j++)
+				for (int j = nZStart; j <= nZEnd; j++)
 				{
 					if (this.bgWorker.CancellationPending)
 					{
@@ -564,8 +564,8 @@ namespace ELRITRA
 			}
 			// The threshold starts from the plane maximum and is raised by Ind per iso mode. For
 			// example, mode 1 with Ind=2 gives max+6.
-			float num = this.CalcPlanesSPLmax(this.iFr0);
-			this.MaxSPL[this.iFr0] = num;
+			float fThreshold = this.CalcPlanesSPLmax(this.iFr0);
+			this.MaxSPL[this.iFr0] = fThreshold;
 
 			// Set starting position
 			if (this.nUnits == 1)
@@ -582,15 +582,15 @@ namespace ELRITRA
 			// Apply iso-mode offset to the SPL threshold
 			if (this.nIsoMode == 1)
 			{
-				num += Ind * 3;
+				fThreshold += Ind * 3;
 			}
 			else if (this.nIsoMode == 2)
 			{
-				num += Ind * 2;
+				fThreshold += Ind * 2;
 			}
 			else if (this.nIsoMode == 3)
 			{
-				num += Ind;
+				fThreshold += Ind;
 			}
 
 			// Compute the first coverage point (start of R2 array)
@@ -602,17 +602,17 @@ namespace ELRITRA
 				value.X /= this.m2Ft;
 				value.Y /= this.m2Ft;
 			}
-			double num2 = Math.Cos(fA) / this.m2Ft;
-			double num3 = Math.Sin(fA) / this.m2Ft;
-			float num8;
+			double dCosA = Math.Cos(fA) / this.m2Ft;
+			double dSinA = Math.Sin(fA) / this.m2Ft;
+			float fSpacing;
 			// Base sample spacing is RW/100, scaled by m2Ft in unit mode 2. One GetSPL4 call
-			// samples four points num4 apart, so the march step num5 covers all four.
-			float num4 = this.RW / 100f;
+			// samples four points fBaseSpacing apart, so the march step fMarchStep covers all four.
+			float fBaseSpacing = this.RW / 100f;
 			if (this.nUnits == 2)
 			{
-				num4 *= this.m2Ft;
+				fBaseSpacing *= this.m2Ft;
 			}
-			float num5 = 4f * num4;
+			float fMarchStep = 4f * fBaseSpacing;
 			if (Ind == 0)
 			{
 				this.bgWorker.ReportProgress(-1);
@@ -626,14 +626,14 @@ namespace ELRITRA
 				this.bgWorker.ReportProgress(-3);
 			}
 			float g;
-			for (g = 0f; g < 10000f; g += num5)
+			for (g = 0f; g < 10000f; g += fMarchStep)
 			{
 				if (this.bgWorker.CancellationPending)
 				{
 					return false;
 				}
-				this.GetSPL4(g, num2, num3, value, num4, this.Lev4, this.iFr0);
-				if (this.Lev4[3] <= num)
+				this.GetSPL4(g, dCosA, dSinA, value, fBaseSpacing, this.Lev4, this.iFr0);
+				if (this.Lev4[3] <= fThreshold)
 				{
 					break;
 				}
@@ -642,45 +642,45 @@ namespace ELRITRA
 			{
 				return false;
 			}
-			int num6;
+			int nSample;
 			// At g == 0 the level can rise before it falls. The search then starts from the
 			// loudest of the four samples, so a quiet point near the source does not end it.
 			if (g == 0f)
 			{
-				num6 = 1;
-				float num7 = this.Lev4[0];
+				nSample = 1;
+				float fPeakLev0 = this.Lev4[0];
 				int nYStart = 1;
 				for (nYStart = 1; nYStart < 4; nYStart++)
 				{
-					if (this.Lev4[nYStart] > num7)
+					if (this.Lev4[nYStart] > fPeakLev0)
 					{
-						num7 = this.Lev4[nYStart];
-						num6 = nYStart;
+						fPeakLev0 = this.Lev4[nYStart];
+						nSample = nYStart;
 					}
 				}
-				g = num6 * num4;
-				for (nYStart = num6; nYStart < 4; nYStart++)
+				g = nSample * fBaseSpacing;
+				for (nYStart = nSample; nYStart < 4; nYStart++)
 				{
-					if (this.Lev4[nYStart] <= num)
+					if (this.Lev4[nYStart] <= fThreshold)
 					{
 						break;
 					}
-					g += num4;
+					g += fBaseSpacing;
 				}
 			}
 			else
 			{
 				for (int nYStart = 0; nYStart < 4; nYStart++)
 				{
-					if (this.Lev4[nYStart] <= num)
+					if (this.Lev4[nYStart] <= fThreshold)
 					{
 						break;
 					}
-					g += num4;
+					g += fBaseSpacing;
 				}
 			}
 			// Steps back to the last sample still above the threshold.
-			g -= num4;
+			g -= fBaseSpacing;
 			if (this.bgWorker.CancellationPending)
 			{
 				return false;
@@ -693,53 +693,53 @@ namespace ELRITRA
 			{
 				// Three refinements follow, each with spacing one fifth of the last. From base
 				// spacing s the final resolution is s/125.
-				num8 = num4 / 5f;
-				g += num8;
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				fSpacing = fBaseSpacing / 5f;
+				g += fSpacing;
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
-				g -= num8;
-				num8 /= 5f;
-				g += num8;
+				g -= fSpacing;
+				fSpacing /= 5f;
+				g += fSpacing;
 				if (this.bgWorker.CancellationPending)
 				{
 					return false;
 				}
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
-				g -= num8;
-				num8 /= 5f;
-				g += num8;
+				g -= fSpacing;
+				fSpacing /= 5f;
+				g += fSpacing;
 				if (this.bgWorker.CancellationPending)
 				{
 					return false;
 				}
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
-				g -= num8;
+				g -= fSpacing;
 				// The distance is scaled by 0.99, which places it just inside the threshold.
 				this.R2[nGrSt0, Ind] = g * 0.99f;
 			}
@@ -749,9 +749,9 @@ namespace ELRITRA
 			}
 
 			// Loop over remaining coverage points
-			int num9 = 0;
-			int num10 = this.nGrEnd - this.nGrSt;
-			int num11 = 5;
+			int nPercent = 0;
+			int nPointCount = this.nGrEnd - this.nGrSt;
+			int nNextReport = 5;
 			this.bgWorker.ReportProgress(0);
 			int i2;
 			for (i2 = this.nGrSt + 1; i2 < this.nGrEnd; i2++)
@@ -760,11 +760,11 @@ namespace ELRITRA
 				{
 					return false;
 				}
-				num9 = 100 * (i2 - this.nGrSt) / num10;
-				if (num9 > num11)
+				nPercent = 100 * (i2 - this.nGrSt) / nPointCount;
+				if (nPercent > nNextReport)
 				{
-					this.bgWorker.ReportProgress(num11);
-					num11 += 5;
+					this.bgWorker.ReportProgress(nNextReport);
+					nNextReport += 5;
 				}
 				// The previous point's distance is the starting guess here. It is held to at least
 				// 4 so the march does not start at zero.
@@ -779,23 +779,23 @@ namespace ELRITRA
 					value.X /= this.m2Ft;
 					value.Y /= this.m2Ft;
 				}
-				num2 = Math.Cos(fA) / this.m2Ft;
-				num3 = Math.Sin(fA) / this.m2Ft;
-				num8 = num4 / 5f;
-				num5 = num8 * 4f;
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				if (this.Lev4[0] > num)
+				dCosA = Math.Cos(fA) / this.m2Ft;
+				dSinA = Math.Sin(fA) / this.m2Ft;
+				fSpacing = fBaseSpacing / 5f;
+				fMarchStep = fSpacing * 4f;
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				if (this.Lev4[0] > fThreshold)
 				{
-					if (this.Lev4[3] > num)
+					if (this.Lev4[3] > fThreshold)
 					{
 						while (g < 10000f)
 						{
-							this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-							if (this.Lev4[3] <= num)
+							this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+							if (this.Lev4[3] <= fThreshold)
 							{
 								break;
 							}
-							g += num5;
+							g += fMarchStep;
 						}
 					}
 				}
@@ -803,89 +803,89 @@ namespace ELRITRA
 				{
 					// When the first sample is already below the threshold, the search starts
 					// again from 0 with four samples spread evenly up to the old guess.
-					num8 = g / 4f;
+					fSpacing = g / 4f;
 					g = 0f;
-					this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
+					this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
 				}
 				if (g == 0f)
 				{
-					num6 = 1;
-					float num12 = this.Lev4[0];
-					int num13 = 1;
-					for (num13 = 1; num13 < 4; num13++)
+					nSample = 1;
+					float fPeakLev = this.Lev4[0];
+					int nScan = 1;
+					for (nScan = 1; nScan < 4; nScan++)
 					{
-						if (this.Lev4[num13] > num12)
+						if (this.Lev4[nScan] > fPeakLev)
 						{
-							num12 = this.Lev4[num13];
-							num6 = num13;
+							fPeakLev = this.Lev4[nScan];
+							nSample = nScan;
 						}
 					}
 					// No sample up to the guess reaches the threshold, so the point is given zero
 					// coverage.
-					if (num12 < num)
+					if (fPeakLev < fThreshold)
 					{
 						this.R2[i2, Ind] = 0f;
 						continue;
 					}
-					g = num6 * num8;
-					for (num13 = num6; num13 < 4; num13++)
+					g = nSample * fSpacing;
+					for (nScan = nSample; nScan < 4; nScan++)
 					{
-						if (this.Lev4[num13] <= num)
+						if (this.Lev4[nScan] <= fThreshold)
 						{
 							break;
 						}
-						g += num8;
+						g += fSpacing;
 					}
 				}
 				else
 				{
-					for (int num13 = 0; num13 < 4; num13++)
+					for (int nScan = 0; nScan < 4; nScan++)
 					{
-						if (this.Lev4[num13] <= num)
+						if (this.Lev4[nScan] <= fThreshold)
 						{
 							break;
 						}
-						g += num8;
+						g += fSpacing;
 					}
 				}
-				g -= num8;
-				num8 /= 5f;
-				g += num8;
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				g -= fSpacing;
+				fSpacing /= 5f;
+				g += fSpacing;
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
-				g -= num8;
-				num8 /= 5f;
-				g += num8;
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				g -= fSpacing;
+				fSpacing /= 5f;
+				g += fSpacing;
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
-				g -= num8;
-				num8 /= 5f;
-				g += num8;
-				this.GetSPL4(g, num2, num3, value, num8, this.Lev4, this.iFr0);
-				num6 = 0;
-				for (num6 = 0; num6 < 4; num6++)
+				g -= fSpacing;
+				fSpacing /= 5f;
+				g += fSpacing;
+				this.GetSPL4(g, dCosA, dSinA, value, fSpacing, this.Lev4, this.iFr0);
+				nSample = 0;
+				for (nSample = 0; nSample < 4; nSample++)
 				{
-					if (this.Lev4[num6] <= num)
+					if (this.Lev4[nSample] <= fThreshold)
 					{
 						break;
 					}
-					g += num8;
+					g += fSpacing;
 				}
 				this.R2[i2, Ind] = g * 0.99f;
 			}
@@ -917,7 +917,7 @@ namespace ELRITRA
 			}
 			this.Pdia = this.Pmax - this.Pmin;
 			this.Pmed = this.Pmin + this.Pdia / 2f;
-			float num13 = (fP - this.Pmin) / this.Pdia;
+			float fPos = (fP - this.Pmin) / this.Pdia;
 			if (fP > this.Pmax)
 			{
 				fR = 1f;
@@ -932,60 +932,60 @@ namespace ELRITRA
 				fB = 0f;
 				return;
 			}
-			float num = this.nLev[0] / 100f;
-			float num2 = this.nR[0] / 255f;
-			float num3 = this.nG[0] / 255f;
-			float num4 = this.nB[0] / 255f;
+			float fLevPrev = this.nLev[0] / 100f;
+			float fRPrev = this.nR[0] / 255f;
+			float fGPrev = this.nG[0] / 255f;
+			float fBPrev = this.nB[0] / 255f;
 			for (int i = 1; i < 7; i++)
 			{
-				float num5 = this.nLev[i] / 100f;
-				float num6 = this.nR[i] / 255f;
-				float num7 = this.nG[i] / 255f;
-				float num8 = this.nB[i] / 255f;
+				float fLevCur = this.nLev[i] / 100f;
+				float fRCur = this.nR[i] / 255f;
+				float fGCur = this.nG[i] / 255f;
+				float fBCur = this.nB[i] / 255f;
 				// A channel is interpolated linearly between the previous stop and this one. For
 				// example, stops 1.0→R 1 and 0.8→R 0.5 at position 0.9 give slope 2.5 and offset
 				// -1.5, so R = 0.75. A channel equal at both stops is copied to avoid the
 				// division.
-				if (num13 > num5)
+				if (fPos > fLevCur)
 				{
-					float num9 = num - num5;
-					float num10;
+					float fLevSpan = fLevPrev - fLevCur;
+					float fSlope;
 					if (this.nR[i] == this.nR[i - 1])
 					{
-						fR = num6;
+						fR = fRCur;
 					}
 					else
 					{
-						num10 = (num2 - num6) / num9;
-						float num11 = (num6 * num - num2 * num5) / num9;
-						fR = num10 * num13 + num11;
+						fSlope = (fRPrev - fRCur) / fLevSpan;
+						float fOffsetRG = (fRCur * fLevPrev - fRPrev * fLevCur) / fLevSpan;
+						fR = fSlope * fPos + fOffsetRG;
 					}
 					if (this.nG[i] == this.nG[i - 1])
 					{
-						fG = num7;
+						fG = fGCur;
 					}
 					else
 					{
-						num10 = (num3 - num7) / num9;
-						float num11 = (num7 * num - num3 * num5) / num9;
-						fG = num10 * num13 + num11;
+						fSlope = (fGPrev - fGCur) / fLevSpan;
+						float fOffsetRG = (fGCur * fLevPrev - fGPrev * fLevCur) / fLevSpan;
+						fG = fSlope * fPos + fOffsetRG;
 					}
 					if (this.nB[i] == this.nB[i - 1])
 					{
-						fB = num8;
+						fB = fBCur;
 					}
 					else
 					{
-						num10 = (num4 - num8) / num9;
-						float num12 = (num8 * num - num4 * num5) / num9;
-						fB = num10 * num13 + num12;
+						fSlope = (fBPrev - fBCur) / fLevSpan;
+						float fOffsetB = (fBCur * fLevPrev - fBPrev * fLevCur) / fLevSpan;
+						fB = fSlope * fPos + fOffsetB;
 					}
 					break;
 				}
-				num = num5;
-				num2 = num6;
-				num3 = num7;
-				num4 = num8;
+				fLevPrev = fLevCur;
+				fRPrev = fRCur;
+				fGPrev = fGCur;
+				fBPrev = fBCur;
 			}
 		}
 	}
