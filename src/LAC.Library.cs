@@ -413,11 +413,11 @@ namespace ELRITRA
             // The buffer length comes from the library, plus 8 extra ints, and nIPV is kept equal
             // to that length. A negative or very large value ends in the memory-error message
             // rather than a crash.
-            int num = GetDataValue();
+            int nDataValues = GetDataValue();
             try
             {
-                SpData.IPValue = new int[num + 8];
-                SpData.nIPV = num + 8;
+                SpData.IPValue = new int[nDataValues + 8];
+                SpData.nIPV = nDataValues + 8;
             }
             catch (Exception)
             {
@@ -523,15 +523,15 @@ namespace ELRITRA
                 // The sum covers slots 2 through 544 and leaves out 0 and 1. Any value written at
                 // or above 545 is not counted, and one written before this loop is. A change to
                 // any slot in 2..544 after this point would make the stored sum stale.
-                int num = 0;
-                int num2 = 545;
-                for (int i = 2; i < num2; i++)
+                int nSum = 0;
+                int nSumSlot = 545;
+                for (int i = 2; i < nSumSlot; i++)
                 {
-                    num += SpData.IPValue[i];
+                    nSum += SpData.IPValue[i];
                 }
                 // Slot 545 must fit inside IPValue, whose length is GetDataValue() + 8. This
                 // relies on the library reporting at least 538.
-                SpData.IPValue[num2] = num;
+                SpData.IPValue[nSumSlot] = nSum;
                 SetSpData(SpData.IPValue);
                 // With nUnits == 2, a converted copy of the coordinates is sent in feet, and Boxes
                 // itself keeps its own units. Every coordinate field has to be listed here, or the

@@ -816,7 +816,7 @@ namespace ELRITRA
                 bgWorker.CancelAsync();
             nNmove = -1;
             // click on the plane
-            int j, num;
+            int j, nPlanes;
             float xx1, yy1;
             bool bF = false;
             float nndx, nndy, dist;
@@ -825,11 +825,11 @@ namespace ELRITRA
             if (nUnits == 2)
                 PlD *= m2Ft;
             // number of existing planes
-            num = 0;
+            nPlanes = 0;
             for (i = 0; i < 4; i++)
             {
                 if (bDrawPL[i])
-                    num++;
+                    nPlanes++;
             }
             for (i = 0; i < 4; i++)
             {
@@ -893,11 +893,11 @@ namespace ELRITRA
                             else
                                 contMenuFR1.Items[0].Enabled = true;
                             // check if there are not available number of Planes
-                            if (num == 1)
+                            if (nPlanes == 1)
                                 contMenuFR1.Items[5].Enabled = false;
                             else
                                 contMenuFR1.Items[5].Enabled = true;
-                            if (num == 4)
+                            if (nPlanes == 4)
                                 contMenuFR1.Items[4].Enabled = false;
                             else
                                 contMenuFR1.Items[4].Enabled = true;
@@ -943,7 +943,7 @@ namespace ELRITRA
             {
                 // A right-click on an empty area offers to add a plane only while fewer than four
                 // exist.
-                if (num == 4)
+                if (nPlanes == 4)
                     return;
                 contMenuPlanes.Show(panelRoom, e.Location);
             }
