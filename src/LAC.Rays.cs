@@ -16,7 +16,7 @@ namespace ELRITRA
 		/// divided back by m2Ft for drawing, so the screen mapping always works in metres.
 		/// </summary>
 		private void DrawRays(Graphics gr) {
-			// nUnits = 1 - metric, =2 -English
+			// nUnits = 1 - English (ft/lb), =2 - metric
 			float Box_Xb1 = 0, Box_Yb1 = 0, Box_Xb2 = 0, Box_Yb2 = 0;
 			float dxmin = 0;
 			float stX = 0, stY = 0, Ang0 = 0, AngRad = 0;
