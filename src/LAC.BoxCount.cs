@@ -1068,7 +1068,7 @@ namespace ELRITRA
         }
 
         /// <summary>
-        /// Commits the angle from tbSA1. For flown arrays (ClusterType 1) it is clamped to ±180 and
+        /// Commits the angle from tbSA1. For flown arrays (ClusterType 1) it is clamped to ±90 and
         /// rounded to 0.1 away from zero. Ground stacks go through SetGSang, which may reject the
         /// value.
         /// </summary>
@@ -1091,13 +1091,13 @@ namespace ELRITRA
 
             if (ClusterType == 1)
             {
-                if (SA1new > 180.0f)
+                if (SA1new > 90.0f)
                 {
-                    SA1new = 180.0f;
+                    SA1new = 90.0f;
                 }
-                else if (SA1new < -180.0f)
+                else if (SA1new < -90.0f)
                 {
-                    SA1new = -180.0f;
+                    SA1new = -90.0f;
                 }
                 else
                 {
@@ -1194,13 +1194,13 @@ namespace ELRITRA
 
             if (ClusterType == 1)
             {
-                if (SA1new > 180.0f)
+                if (SA1new > 90.0f)
                 {
-                    SA1new = 180.0f;
+                    SA1new = 90.0f;
                 }
-                else if (SA1new < -180.0f)
+                else if (SA1new < -90.0f)
                 {
-                    SA1new = -180.0f;
+                    SA1new = -90.0f;
                 }
                 else
                 {
@@ -1240,6 +1240,7 @@ namespace ELRITRA
             CalcBoxes();
 
             DataChanged();
+            Recalculate();
             AcousticRestart();
             
             panFRtxt.Refresh();

@@ -1200,25 +1200,10 @@ namespace ELRITRA
 			if (bRecalc)
 				DataChanged();
 
-			int boxIndex = (int) ((ComboBox) sender).Tag;
-
-			if (boxIndex >= nBoxNum)
-			{
-				cbBoxArrA[boxIndex].SelectedIndex = -1;
-				cbBoxArr[boxIndex].SelectedIndex = -1;
-				return;
-			}
-
-			if (cbBoxArr[boxIndex].SelectedIndex == cbBoxArrA[boxIndex].SelectedIndex)
-				return;
-
-			cbBoxArr[boxIndex].SelectedIndex = cbBoxArrA[boxIndex].SelectedIndex;
-			cbBoxChanged(boxIndex, cbBoxArrA);
-			CalcBoxes();
-			CheckSubs();
-			panelRoom.Refresh();
-			AcousticRestart();
-			panFRtxt.Refresh();
+			// Under Mono a user's choice raises this before SelectionChangeCommitted, which then
+			// finds both tabs equal, so the committed handler's work, top-box rigging included,
+			// is done here.
+			cbBoxA_SelectionChangeCommitted(sender, e);
 		}
     }
 }

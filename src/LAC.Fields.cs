@@ -359,8 +359,12 @@ namespace ELRITRA
 					SaveProject(FileName.Length == 0 ? null : FileName);
 			}
 			// ProjectInit reads these and does not set them: the flown cluster (while its handler
-			// still runs), then the start's rigging points and no cable weight.
+			// still runs), then the start's box count (SetData takes it from tbBoxNumA), splay
+			// angles and rigging points, and no cable weight.
 			rbFlown.Checked = true;
+			nBoxNum = 4;
+			tbBoxNumA.Text = nBoxNum.ToString();
+			Array.Clear(SA_Arr, 0, SA_Arr.Length);
 			FrontRigPoint = 1;
 			RearRigPoint = 11;
 			CableWeight = 0f;

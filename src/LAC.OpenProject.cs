@@ -161,14 +161,16 @@ namespace ELRITRA
 				}
 
 				// box data
-				nBoxNum = reader.ReadInt32();
+				int nBoxNumFile = reader.ReadInt32();
 
 				// Every per-box array here has 24 slots, so a count above 24 would overflow them.
-				if (nBoxNum < 0 || nBoxNum > 24)
+				// The count is stored only once it passes, so a refused file keeps the array.
+				if (nBoxNumFile < 0 || nBoxNumFile > 24)
 				{
 					MessageBox.Show("Incorrect number of boxes in the project file");
 					return;
 				}
+				nBoxNum = nBoxNumFile;
 
 				// Drawing stays off during the load, and every early error exit sets it back to
 				// true.

@@ -526,7 +526,7 @@ namespace ELRITRA
                 fMin = 0;
                 for (i = 0; i < 4; ++i)
                 {
-                    if (!bDrawPL[i] && bDrawPL[0]) continue;
+                    if (!bDrawPL[i] && Array.IndexOf(bDrawPL, true) >= 0) continue;
                     if (nUnits == 1)
                     {
                         xdf = mX0 - PlaneCoords[i, 0];

@@ -38,6 +38,31 @@ namespace ELRITRA.Tests
 			}
 		}
 
+		// Plane 1 empty and hidden, plane 2 from (40, 20) to (90, 25) ft shown, and no plane
+		// under the point: Add Plane copies plane 2, not the empty slot, into plane 1.
+		[Fact]
+		public void AddPlaneCopiesAShownPlane()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				float[,] plane = TestForm.Get<float[,]>(f, "PlaneCoords");
+				float[] plane2 = { 40f, 90f, 20f, 25f };
+				for (int j = 0; j < 4; j++)
+				{
+					plane[0, j] = 0f;
+					plane[1, j] = plane2[j];
+				}
+				TestForm.Set(f, "bDrawPL", new bool[] { false, true, false, false });
+				TestForm.Set(f, "mX0", 3f);
+				TestForm.Set(f, "mY0", 4.7f);
+
+				TestForm.Call(f, "addPlaneToolStripMenuItem_Click", null, EventArgs.Empty);
+
+				Assert.Equal(50f, plane[0, 1] - plane[0, 0], 3);
+				Assert.Equal(5f, plane[0, 3] - plane[0, 2], 3);
+			}
+		}
+
 		// Plane 4 alone, its curve for the second frequency over two angles; the crossover
 		// with plane 3 ends it.
 		[Fact]

@@ -136,12 +136,20 @@ namespace ELRITRA.Tests
 			}
 		}
 
-		// The one-degree buttons from a half degree and the 0.1° bar steps stop at ±90.
+		// The one-degree buttons from a half degree, the 0.1° bar steps and an angle typed past
+		// either end on either tab stop at ±90.
 		[Fact]
-		public void TopAngleStepsStopAtNinety()
+		public void TopAngleStepsAndTypedAnglesStopAtNinety()
 		{
 			using (LAC f = TestForm.Open())
 			{
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "120";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				Assert.Equal(90f, TestForm.Get<float>(f, "SA1"));
+				TestForm.Get<TextBox>(f, "tbSA1A").Text = "-120";
+				TestForm.Call(f, "tbSA1A_Leave", null, EventArgs.Empty);
+				Assert.Equal(0, TestForm.Get<HScrollBar>(f, "sbSA1").Value);
+
 				TestForm.Get<TextBox>(f, "tbSA1").Text = "89.5";
 				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
 				TestForm.Call(f, "btn1degUp_Click", null, EventArgs.Empty);
@@ -159,13 +167,20 @@ namespace ELRITRA.Tests
 			}
 		}
 
-		// The error of a flown array hung by an invalid centre of gravity goes with the flown
-		// array; Retry after too many boxes keeps the count the tabs are built for.
+		// The error of a flown array hung by an invalid centre of gravity goes with the angle typed
+		// on the acoustic tab and with the flown array; Retry after too many boxes keeps the count
+		// the tabs are built for.
 		[Fact]
 		public void RejectedStatesDoNotOutliveTheirArray()
 		{
 			using (LAC f = TestForm.Open())
 			{
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "-90";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				Assert.Equal("Invalid CG Location", TestForm.Get<string>(f, "ErrMessage"));
+				TestForm.Get<TextBox>(f, "tbSA1A").Text = "-25";
+				TestForm.Call(f, "tbSA1A_Leave", null, EventArgs.Empty);
+				Assert.Equal("", TestForm.Get<string>(f, "ErrMessage"));
 				TestForm.Get<TextBox>(f, "tbSA1").Text = "89.5";
 				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
 				Assert.Equal("Invalid CG Location", TestForm.Get<string>(f, "ErrMessage"));
@@ -184,6 +199,20 @@ namespace ELRITRA.Tests
 					return true;
 				});
 				Assert.Equal(4, f.NumberOfBoxes);
+			}
+		}
+
+		// VT4883 (model 17) chosen for the top box on the acoustic tab, with a small frame: the
+		// rigging becomes the Lo Frame's, as on the array tab.
+		[Fact]
+		public void Model17OnTopChosenOnTheAcousticTabTakesItsRigging()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				TestForm.Get<ComboBox>(f, "cbFrame").SelectedIndex = 2;
+				Assert.Equal(3, TestForm.Get<int>(f, "Rigging"));
+				TestForm.Get<ComboBox[]>(f, "cbBoxArrA")[0].SelectedIndex = 17;
+				Assert.Equal(4, TestForm.Get<int>(f, "Rigging"));
 			}
 		}
 

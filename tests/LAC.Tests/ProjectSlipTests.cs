@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -12,19 +13,27 @@ namespace ELRITRA.Tests
 	/// </summary>
 	public class ProjectSlipTests
 	{
-		// File > New gives the array of a fresh start (flown, AF, points 1 and 11, no cable weight)
-		// after a ground stack, and after "Both (AF + SF)" with front point 11 and a cable weight.
+		// File > New gives the array of a fresh start (flown, 4 boxes at 0°, AF, points 1 and 11, no
+		// cable weight) after a ground stack of 6 boxes with a splay angle, and after "Both (AF + SF)"
+		// with front point 11 and a cable weight.
 		[Fact]
 		public void NewFromAnyArrayGivesTheFreshStart()
 		{
 			using (LAC f = Open())
 			{
+				f.NumberOfBoxes = 6;
+				f.BoxNumber = 2;
+				f.BoxAngle = "3";
 				Get<RadioButton>(f, "rbGround").Checked = true;
 				Set(f, "bFileChange", false);
 				Call(f, "newToolStripMenuItem_Click", null, EventArgs.Empty);
 				Assert.True(Get<RadioButton>(f, "rbFlown").Checked);
 				Assert.Equal(1, Get<int>(f, "ClusterType"));
 				Assert.Equal(130, Get<HScrollBar>(f, "sbSA1").Value);
+				Assert.Equal(4, f.NumberOfBoxes);
+				Assert.Equal("4", Get<TextBox>(f, "tbBoxNumA").Text);
+				Assert.Equal(new int[24], Get<int[]>(f, "SA_Arr"));
+				Assert.Equal("0", Get<TextBox[]>(f, "tbSA_ArrA")[2].Text);
 			}
 			using (LAC f = Open())
 			{
@@ -146,21 +155,40 @@ namespace ELRITRA.Tests
 			}
 		}
 
-		// A file of another kind is refused, and the window goes on working: Ground still turns
-		// the array into a ground stack.
+		// A file of another kind, and a project of 30 boxes, are refused, and the window goes on
+		// working: the array keeps its 6 boxes and draws, and Ground still turns it into a ground
+		// stack.
 		[Fact]
 		public void RefusedFileLeavesTheWindowWorking()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "hS_other_" + Guid.NewGuid().ToString("N") + ".lineac");
+			string boxes30 = Path.Combine(Path.GetTempPath(), "hS_30_" + Guid.NewGuid().ToString("N") + ".lineac");
 			using (BinaryWriter w = new BinaryWriter(File.Create(path)))
 				w.Write("Some other file");
+			using (BinaryWriter w = new BinaryWriter(File.Create(boxes30)))
+			{
+				w.Write("LAC - DRADETIA Professional");
+				w.Write(8);
+				w.Write(0);
+				w.Write(30);
+			}
 			using (LAC f = Open())
 			{
+				f.NumberOfBoxes = 6;
+				Set(f, "bFileChange", false);
 				Assert.Equal(1, Answering(f, () => Call(f, "OpenProject", path)));
+				Assert.Equal(1, Answering(f, () => Call(f, "OpenProject", boxes30)));
+				Assert.Equal(6, f.NumberOfBoxes);
+				// The page first, which sets the grid step, then the plot, as the window paints them.
+				using (Bitmap b = new Bitmap(400, 600))
+				using (Graphics g = Graphics.FromImage(b))
+					foreach (string paint in new[] { "panelTextA_Paint", "panelPlotA_Paint" })
+						Call(f, paint, null, new PaintEventArgs(g, new Rectangle(0, 0, 400, 600)));
 				Get<RadioButton>(f, "rbGround").Checked = true;
 				Assert.Equal(2, Get<int>(f, "ClusterType"));
 			}
 			File.Delete(path);
+			File.Delete(boxes30);
 		}
 	}
 }
