@@ -371,6 +371,9 @@ namespace ELRITRA
 			tbCableWeight.Text = "0";
 			ProjectInit();
 			SetData();
+			// On the acoustic tab the room boxes and map buttons are written again, as OpenProject does.
+			if (tabCntrMain.SelectedTab == tabMapping)
+				tabMapping_Enter(this, new EventArgs());
 		}
 
 		private void openToolStripMenuItem_Click(object sender, EventArgs e)

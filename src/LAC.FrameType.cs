@@ -10,7 +10,7 @@ namespace ELRITRA
         /// Rebuilds the front and rear rig-point lists for the current Rigging mode and front box
         /// model, keeps the selections inside the new range, then recalculates. Each list is
         /// refilled only when its item count differs, so a valid selection survives a change that
-        /// keeps the same size.
+        /// keeps the same size. The page is repainted after, with its banner and the plot inside it.
         /// </summary>
         private void FrameTypeChanged () {
 		    int n;
@@ -445,7 +445,7 @@ namespace ELRITRA
 			    bRecalc = true;
 
 		    Recalculate ();
-		    panelPlotA.Refresh ();
+		    panelTextA.Refresh ();
 	    }
 
 	    /// <summary>

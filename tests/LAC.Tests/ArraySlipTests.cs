@@ -216,6 +216,25 @@ namespace ELRITRA.Tests
 			}
 		}
 
+		// In the window, the page above the plot is painted again after a top box chosen on the array
+		// tab: VT4883 under a small frame without the CG banner, VT4889 again with it.
+		[Fact]
+		public void TopBoxChoiceRepaintsTheBanner()
+		{
+			LAC f = TestForm.ShowHosted(File.ReadAllBytes(Path.Combine(HostTests.Here(), "../../examples/Host/Example.lineac")));
+			TestForm.Call(f, "newToolStripMenuItem_Click", null, EventArgs.Empty);
+			TestForm.Get<ComboBox>(f, "cbFrame").SelectedIndex = 2;
+			Assert.Equal("Invalid CG Location", TestForm.Get<string>(f, "ErrMessage"));
+			string painted = null;
+			TestForm.Get<Panel>(f, "panelTextA").Paint += delegate { painted = TestForm.Get<string>(f, "ErrMessage"); };
+			TestForm.Get<ComboBox[]>(f, "cbBoxArr")[0].SelectedIndex = 17;
+			Assert.Equal("", painted);
+			painted = null;
+			TestForm.Get<ComboBox[]>(f, "cbBoxArr")[0].SelectedIndex = 0;
+			Assert.Equal("Invalid CG Location", painted);
+			f.Close();
+		}
+
 		[Fact]
 		public void GroundStackPinLabelFollowsTheBottomBox()
 		{

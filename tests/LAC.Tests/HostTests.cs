@@ -13,7 +13,7 @@ namespace ELRITRA.Tests
 	/// </summary>
 	public class HostTests
 	{
-		static string Here([CallerFilePath] string path = "")
+		internal static string Here([CallerFilePath] string path = "")
 		{
 			return Path.GetDirectoryName(path);
 		}

@@ -52,6 +52,31 @@ namespace ELRITRA.Tests
 			}
 		}
 
+		// File > New on the acoustic tab after the speaker at 10 / 30 ft and plane 1 at (20, 5)-(80, 8):
+		// the boxes read the start's 5 / 40 and (30, 10)-(90, 15), and the map's frequency buttons are on.
+		[Fact]
+		public void NewOnTheAcousticTabWritesTheStartsRoom()
+		{
+			using (LAC f = Open())
+			{
+				Get<TabControl>(f, "tabCntrMain").SelectedTab = Get<TabPage>(f, "tabMapping");
+				Set(f, "HorDist", 10f);
+				Set(f, "VerDist", 30f);
+				float[] plane1 = { 20f, 80f, 5f, 8f };
+				for (int j = 0; j < 4; j++)
+					Get<float[,]>(f, "PlaneCoords")[0, j] = plane1[j];
+				Call(f, "tabMapping_Enter", null, EventArgs.Empty);
+				Assert.Equal("10", Get<TextBox>(f, "tbHorDist").Text);
+				Set(f, "bFileChange", false);
+				Call(f, "newToolStripMenuItem_Click", null, EventArgs.Empty);
+				TextBox[,] tbPlane = Get<TextBox[,]>(f, "tbPlArr");
+				Assert.Equal(new[] { "5", "40", "30", "90", "10", "15" }, new[] { Get<TextBox>(f, "tbHorDist").Text,
+					Get<TextBox>(f, "tbVerDist").Text, tbPlane[0, 0].Text, tbPlane[0, 1].Text, tbPlane[0, 2].Text, tbPlane[0, 3].Text });
+				Assert.True(Get<RadioButton>(f, "rbColMap").Checked);
+				Assert.True(Get<RadioButton>(f, "rbFreq4").Enabled);
+			}
+		}
+
 		// Saved in m/kg at 22 °C with the name typed on the acoustic tab, opened by a form in ft/lb.
 		[Fact]
 		public void MetricProjectNamedOnTheAcousticTabOpensAsSaved()
