@@ -148,7 +148,7 @@ namespace ELRITRA
 			}
 			// With nStep=2 one pass covers i, i+2, i+4 and i+6, and the next pass starts at i+8.
 			int nXStride = this.nStep * 4;
-			bool flag = true;
+			bool bFirstSeat = true;
 			// Negative progress values are used as phase markers. 0..100 is the percentage.
 			this.bgWorker.ReportProgress(-4);
 			for (int i = nXl1; i <= nXl2; i += nXStride)
@@ -215,11 +215,11 @@ namespace ELRITRA
 						// values, and only when nStep > 1.
 						if (this.nStep > 1)
 						{
-							if (flag)
+							if (bFirstSeat)
 							{
 								this.Pmax = this.Lev4[0];
 								this.Pmin = this.Lev4[0];
-								flag = false;
+								bFirstSeat = false;
 							}
 							if (this.Pmax < this.Lev4[0])
 							{
@@ -352,11 +352,11 @@ namespace ELRITRA
 						this.SPL[nX4, j, this.iFr0] = this.Lev4[3];
 						if (this.nStep > 1)
 						{
-							if (flag)
+							if (bFirstSeat)
 							{
 								this.Pmax = this.Lev4[0];
 								this.Pmin = this.Lev4[0];
-								flag = false;
+								bFirstSeat = false;
 							}
 							if (this.Pmax < this.Lev4[0])
 							{
