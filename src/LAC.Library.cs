@@ -383,7 +383,6 @@ namespace ELRITRA
         /// </summary>
         private bool DllLoad()
         {
-            bool result;
             // The copy beside the executable is tried first. SpData.Path is used only when that
             // fails, and it is overwritten only when the startup-folder copy loads.
             string path = Application.StartupPath + "\\LACprima.dll";
@@ -403,8 +402,7 @@ namespace ELRITRA
             }
             // If any export is missing, the library is released here, so a partial set of
             // delegates is never used.
-            result = GetExportedFuncs(hDll);
-            if (!result)
+            if (!GetExportedFuncs(hDll))
             {
                 FreeLibrary(hDll);
                 return false;
@@ -538,21 +536,21 @@ namespace ELRITRA
                 // library gets that field unconverted.
                 if (nUnits == 2)
                 {
-                    var array = (Box[])Boxes.Clone();
+                    var boxesFt = (Box[])Boxes.Clone();
                     for (int i = 0; i < 24; i++)
                     {
-                        array[i].X_top_of_box = Boxes[i].X_top_of_box * m2Ft;
-                        array[i].Y_top_of_box = Boxes[i].Y_top_of_box * m2Ft;
-                        array[i].X_bottom_of_box = Boxes[i].X_bottom_of_box * m2Ft;
-                        array[i].Y_bottom_of_box = Boxes[i].Y_bottom_of_box * m2Ft;
-                        array[i].X_center_point = Boxes[i].X_center_point * m2Ft;
-                        array[i].Y_center_point = Boxes[i].Y_center_point * m2Ft;
-                        array[i].X_top_of_aperture = Boxes[i].X_top_of_aperture * m2Ft;
-                        array[i].Y_top_of_aperture = Boxes[i].Y_top_of_aperture * m2Ft;
-                        array[i].X_bottom_of_aperture = Boxes[i].X_bottom_of_aperture * m2Ft;
-                        array[i].Y_bottom_of_aperture = Boxes[i].Y_bottom_of_aperture * m2Ft;
+                        boxesFt[i].X_top_of_box = Boxes[i].X_top_of_box * m2Ft;
+                        boxesFt[i].Y_top_of_box = Boxes[i].Y_top_of_box * m2Ft;
+                        boxesFt[i].X_bottom_of_box = Boxes[i].X_bottom_of_box * m2Ft;
+                        boxesFt[i].Y_bottom_of_box = Boxes[i].Y_bottom_of_box * m2Ft;
+                        boxesFt[i].X_center_point = Boxes[i].X_center_point * m2Ft;
+                        boxesFt[i].Y_center_point = Boxes[i].Y_center_point * m2Ft;
+                        boxesFt[i].X_top_of_aperture = Boxes[i].X_top_of_aperture * m2Ft;
+                        boxesFt[i].Y_top_of_aperture = Boxes[i].Y_top_of_aperture * m2Ft;
+                        boxesFt[i].X_bottom_of_aperture = Boxes[i].X_bottom_of_aperture * m2Ft;
+                        boxesFt[i].Y_bottom_of_aperture = Boxes[i].Y_bottom_of_aperture * m2Ft;
                     }
-                    SetBoxesCoords(array);
+                    SetBoxesCoords(boxesFt);
                 }
                 else
                 {
