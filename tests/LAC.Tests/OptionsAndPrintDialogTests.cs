@@ -9,7 +9,7 @@ namespace ELRITRA.Tests
 	/// Tools > Options, the advanced options and the print options, driven by their buttons:
 	/// what each hands back on OK, Apply and Cancel.
 	/// </summary>
-	public class DialogTests2
+	public class OptionsAndPrintDialogTests
 	{
 		static T Ctl<T>(Form f, string name) where T : Control
 		{

@@ -10,7 +10,7 @@ namespace ELRITRA.Tests
 	/// The trial/activation dialog, the new-version dialog and the About box, driven by their
 	/// buttons. No server answers yes here: SqlInfo reports it unreachable or the key unknown.
 	/// </summary>
-	public class DialogTests1
+	public class TrialAndUpdateDialogTests
 	{
 		static T Ctl<T>(Form f, string name) where T : Control
 		{
