@@ -70,9 +70,9 @@ namespace ELRITRA
 			this.Boxes[0].Y_top_of_aperture = this.Boxes[0].Y_top_of_box - this.HalfDifference[0]*this.Apa1Cos;
 			this.Boxes[0].X_bottom_of_aperture = this.Boxes[0].X_bottom_of_box + this.HalfDifference[0]*this.Apa1Sin;
 			this.Boxes[0].Y_bottom_of_aperture = this.Boxes[0].Y_bottom_of_box + this.HalfDifference[0]*this.Apa1Cos;
-			// Abs makes the centre sit half the box span below the top whichever way the cabinet
-			// tilts.
-			this.Boxes[0].X_center_point = this.Boxes[0].X_top_of_box - Math.Abs(this.Boxes[0].X_bottom_of_box - this.Boxes[0].X_top_of_box)/2.0F;
+			// The centre is the midpoint of the box ends; on Y, Abs puts it half the box span below
+			// the top.
+			this.Boxes[0].X_center_point = this.Boxes[0].X_top_of_box + (this.Boxes[0].X_bottom_of_box - this.Boxes[0].X_top_of_box)/2.0F;
 			this.Boxes[0].Y_center_point = this.Boxes[0].Y_top_of_box - Math.Abs(this.Boxes[0].Y_bottom_of_box - this.Boxes[0].Y_top_of_box)/2.0F;
 			n = this.cbBoxArr[0].SelectedIndex;
 			// Top cabinets of selection 8 or 17 hang lower by a fixed offset, moving both box ends
@@ -230,7 +230,7 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
+							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box + (this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 						}
 						else
@@ -245,7 +245,7 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
+							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box + (this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 							// Equal sizes and the 3/5 pair need no adapter; any other drop in size
 							// is flagged with 0 rather than given a frame.
@@ -333,7 +333,7 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
+							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box + (this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 
 						}
@@ -347,7 +347,7 @@ namespace ELRITRA
 							this.Boxes[i].Y_top_of_aperture	  = this.Boxes[i].Y_top_of_box    - (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].X_bottom_of_aperture  =this.Boxes[i].X_bottom_of_box + (float)(this.HalfDifference[i]*Math.Sin(this.Boxes[i].Actual_pointing_angle));
 							this.Boxes[i].Y_bottom_of_aperture  =this.Boxes[i].Y_bottom_of_box + (float)(this.HalfDifference[i]*Math.Cos(this.Boxes[i].Actual_pointing_angle));
-							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box - Math.Abs(this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
+							this.Boxes[i].X_center_point = this.Boxes[i].X_top_of_box + (this.Boxes[i].X_bottom_of_box - this.Boxes[i].X_top_of_box)/2.0F;
 							this.Boxes[i].Y_center_point = this.Boxes[i].Y_top_of_box - Math.Abs(this.Boxes[i].Y_bottom_of_box - this.Boxes[i].Y_top_of_box)/2.0F;
 							// Slot 23 is always left without an adapter.
 							if( i == 23 ) this.nAdapter[i] = -1;

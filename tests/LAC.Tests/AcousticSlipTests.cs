@@ -144,6 +144,28 @@ namespace ELRITRA.Tests
 			}
 		}
 
+		// A curve that rises above the floor only at the last band is copied as one segment from
+		// the bottom edge.
+		[Fact]
+		public void CopiedFrequencyResponseRisingAtTheLastBandIsDrawn()
+		{
+			using (LAC f = TestForm.Open())
+			{
+				float[,] lev = TestForm.Get<float[,]>(f, "LevFR");
+				float floor = TestForm.Get<float>(f, "PminFR");
+				for (int m = 0; m < 27; m++)
+					lev[0, m] = m < 26 ? floor - 10 : floor + 10;
+				TestForm.Get<bool[]>(f, "bFR")[0] = true;
+				TestForm.Set(f, "bClipboardFR", true);
+
+				using (Bitmap b = new Bitmap(400, 200))
+				using (Graphics g = Graphics.FromImage(b))
+					TestForm.Call(f, "panFR_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 400, 200)));
+
+				Assert.False(TestForm.Get<bool>(f, "bClipboardFR"));
+			}
+		}
+
 		// The grid starts at (-10, -20) ft; a probe 12 ft along plane 1 and 1 ft up reads at
 		// (42, 11), as in the room view. The paint runs without a GL context on a blank map (the
 		// colour arrays are static; a new form allocates its own with its first map).

@@ -66,6 +66,15 @@ namespace ELRITRA.Tests
 					Assert.Equal(half[i], Distance(b.X_top_of_box, b.Y_top_of_box, b.X_top_of_aperture, b.Y_top_of_aperture), 4);
 					Assert.Equal(half[i], Distance(b.X_bottom_of_box, b.Y_bottom_of_box, b.X_bottom_of_aperture, b.Y_bottom_of_aperture), 4);
 				}
+
+				// Tilted the other way by a top angle of 10°, the centre is still the midpoint.
+				TestForm.Get<TextBox>(f, "tbSA1").Text = "10";
+				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
+				foreach (Box b in TestForm.Get<Box[]>(f, "Boxes").Take(2))
+				{
+					Assert.True(b.X_bottom_of_box > b.X_top_of_box);
+					Assert.Equal((b.X_top_of_box + b.X_bottom_of_box) / 2, b.X_center_point, 4);
+				}
 			}
 		}
 
