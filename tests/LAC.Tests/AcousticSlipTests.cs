@@ -8,8 +8,8 @@ namespace ELRITRA.Tests
 {
 	/// <summary>
 	/// Rules of the acoustic views that were once broken: the probe picked in the colour map,
-	/// the end of the last plane's SPL curve, metric units in the isobars and the library, and
-	/// the colour map's position readout.
+	/// the end of the last plane's SPL curve, metric units in the isobars and the library, the
+	/// colour map's position readout and the copied frequency response.
 	/// </summary>
 	public class AcousticSlipTests
 	{

@@ -10,9 +10,10 @@ using Xunit;
 namespace ELRITRA.Tests
 {
 	/// <summary>
-	/// Rules of the array configuration and its printout that were once broken: aperture ends,
-	/// the load checks of compact boxes, the top-frame chart, the top angle bar, the ground-stack
-	/// pin label, the printed angles, the frame list of an opened project and print preview.
+	/// Rules of the array configuration and its printout that were once broken: aperture ends and
+	/// box centres, the load checks of compact boxes, the top-frame chart, the top angle bar, the
+	/// ground-stack pin label, the printed angles, the frame list of an opened project and print
+	/// preview.
 	/// </summary>
 	public class ArraySlipTests
 	{
@@ -67,7 +68,8 @@ namespace ELRITRA.Tests
 					Assert.Equal(half[i], Distance(b.X_bottom_of_box, b.Y_bottom_of_box, b.X_bottom_of_aperture, b.Y_bottom_of_aperture), 4);
 				}
 
-				// Tilted the other way by a top angle of 10°, the centre is still the midpoint.
+				// Tilted the other way by a top angle of 10°, each box's centre is the midpoint of its
+				// ends.
 				TestForm.Get<TextBox>(f, "tbSA1").Text = "10";
 				TestForm.Call(f, "tbSA1_Leave", null, EventArgs.Empty);
 				foreach (Box b in TestForm.Get<Box[]>(f, "Boxes").Take(2))
